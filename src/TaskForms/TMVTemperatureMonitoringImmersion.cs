@@ -1,0 +1,421 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using WeltaTra;
+using WeltaTra.HttpUtilities;
+using ChristiaensLib.Hardware.Bluetherm;
+
+namespace WeltaTra.TaskForms
+{
+	public partial class TMVTemperatureMonitoringImmersion : Form
+	{
+		public TMVTemperatureMonitoringImmersion()
+		{
+			this.InitializeComponent();
+		}
+
+		/// <summary>
+		/// TaskId is the Task RowId that the load query and all saves key on.
+		/// </summary>
+		public TMVTemperatureMonitoringImmersion(Guid TaskId) : this()
+		{
+			this._TaskId = TaskId;
+		}
+		private void TMVTemperatureMonitoringImmersion_Load(object sender, EventArgs e)
+		{
+			// Probe availability is read once when the form loads. Connecting the probe later does
+			// not enable the T buttons until the form is reopened.
+			this._ProbeStatus = (Session.ProbeAddress > 0L) && Session.ProbeConnected;
+			LocalDatabase localDatabase = new LocalDatabase();
+			StringBuilder stringBuilder;
+			if (localDatabase.ConnectToDatabase())
+			{
+				stringBuilder = new StringBuilder();
+				stringBuilder.Append("SELECT [Task].[LocationName], [Task].[AssetType], [Task].[TaskRef], [Task].[AssetId], [Asset].[HotType], [Asset].[ColdType], [Task].[AssetNumber], [Task].[RowId] FROM [Task] INNER JOIN [Asset] ON [Task].[AssetId] = [Asset].[RowId] ");
+				stringBuilder.Append("WHERE [Task].[RowId] = '" + this._TaskId + "' ");
+				DataTable tableData = localDatabase.GetTableData("TaskData", stringBuilder.ToString());
+				if (tableData.Rows.Count > 0)
+				{
+					AssetLocation.Text = tableData.Rows[0]["LocationName"].ToString();
+					TaskReference.Text = tableData.Rows[0]["TaskRef"].ToString();
+					AssetNumber.Text = tableData.Rows[0]["AssetNumber"].ToString();
+					_AssetId = (Guid)tableData.Rows[0]["AssetId"];
+					// A unit whose HotType or ColdType is "None" gets its supply box disabled.
+					// Because Enabled later decides whether a reading is saved, that supply's
+					// value is then never written.
+					_Hot = (tableData.Rows[0]["HotType"].ToString() != "None");
+					this._Cold = (tableData.Rows[0]["ColdType"].ToString() != "None");
+				}
+				else
+				{
+					// An unknown task still opens the form with blank reference fields. _AssetId
+					// is then left at its default value.
+					AssetLocation.Text = "Asset not Found";
+					TaskReference.Text = string.Empty;
+					AssetNumber.Text = string.Empty;
+				}
+				Utility.GetReferenceList(this.Accessible, "YN", string.Empty);
+				TemperatureInitial.Enabled = true;
+				TemperatureInitialT.Enabled = _ProbeStatus;
+				TemperatureStable.Enabled = true;
+				TemperatureStableT.Enabled = _ProbeStatus;
+				this.TemperatureFeedHot.Enabled = this._Hot;
+				TemperatureFeedHotT.Enabled = (this._Hot && _ProbeStatus);
+				this.TemperatureFeedCold.Enabled = this._Cold;
+				TemperatureFeedColdT.Enabled = (this._Cold && _ProbeStatus);
+			}
+		}
+
+		private void MenuItemBack_Click(object sender, EventArgs e)
+		{
+			// The form closes with Cancel only after the user confirms. Otherwise it stays open
+			// with its entries intact.
+			bool flag = Utility.ConfirmClosing();
+			if (flag)
+			{
+				base.DialogResult = DialogResult.Cancel;
+			}
+		}
+
+		private void MenuItemUpdate_Click(object sender, EventArgs e)
+		{
+			bool flag = !this.ValidateEntry();
+			if (flag)
+			{
+				MessageBox.Show("Please complete all fields highlighted in blue", "Incomplete record", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+			}
+			else
+			{
+				Cursor.Current = Cursors.WaitCursor;
+				string text = string.Empty;
+				DateTime now = DateTime.Now;
+				LocalDatabase localDatabase = new LocalDatabase();
+				if (localDatabase.ConnectToDatabase())
+				{
+					// UpdateTaskParameter only issues UPDATEs, so the parameter rows must exist
+					// before any value is written. If they cannot be created, nothing is saved and
+					// the task status is left unchanged.
+					bool flag2 = Utility.CreateTaskParameters(this._TaskId);
+					if (flag2)
+					{
+						bool enabled = this.AlternateAssetCode.Enabled;
+						if (enabled)
+						{
+							bool flag3 = this.AlternateAssetCode.Text != string.Empty;
+							if (flag3)
+							{
+								this.UpdateTaskParameter(localDatabase, now, "AlternateAssetCode", Utility.CleanseInput(this.AlternateAssetCode.Text));
+								Utility.SetAlternateAssetCode(_AssetId, AlternateAssetCode.Text);
+							}
+						}
+						this.UpdateTaskParameter(localDatabase, now, "Accessible", Utility.CleanseInput(this.Accessible.Text));
+						this.UpdateTaskParameter(localDatabase, now, "AccessibleSpecify", Utility.CleanseInput(this.AccessibleSpecify.Text));
+						// A reading is stored only while its box is enabled and the asset is not
+						// being removed. A disabled or removed unit keeps whatever value its
+						// parameter row already had.
+						bool flag4 = this.TemperatureInitial.Enabled && !this.RemoveAsset.Checked;
+						if (flag4)
+						{
+							this.UpdateTaskParameter(localDatabase, now, "TemperatureInitial", Utility.CleanseInput(this.TemperatureInitial.Text));
+						}
+						bool flag5 = this.TemperatureStable.Enabled && !this.RemoveAsset.Checked;
+						if (flag5)
+						{
+							this.UpdateTaskParameter(localDatabase, now, "TemperatureStable", Utility.CleanseInput(this.TemperatureStable.Text));
+						}
+						bool flag6 = this.TemperatureFeedHot.Enabled && !this.RemoveAsset.Checked;
+						if (flag6)
+						{
+							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedHot", Utility.CleanseInput(((TemperatureProfile)TemperatureFeedHot.Tag).ToString()));
+						}
+						bool flag7 = this.TemperatureFeedCold.Enabled && !this.RemoveAsset.Checked;
+						if (flag7)
+						{
+							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedCold", Utility.CleanseInput(((TemperatureProfile)TemperatureFeedCold.Tag).ToString()));
+						}
+						this.UpdateTaskParameter(localDatabase, now, "AddtionalNotes", Utility.CleanseInput(this.AddtionalNotes.Text));
+						this.UpdateTaskParameter(localDatabase, now, "RemoveAsset", (this.RemoveAsset.Checked ? "Yes" : "No"));
+						// Only an exact "No" marks the task Outstanding. Any other text, including
+						// an empty selection, marks it Complete.
+						bool flag8 = this.Accessible.Text == "No";
+						if (flag8)
+						{
+							text = "Outstanding";
+						}
+						else
+						{
+							text = "Complete";
+						}
+						// The task row uses the same timestamp as every parameter written above,
+						// so one save shares a single LastUpdatedOn value.
+						localDatabase.ExecuteSQLQuery(string.Concat(new object[]
+						{
+							"UPDATE [Task] SET LastUpdatedBy ='",
+							Session.OperativeId,
+							"',LastUpdatedOn = '",
+							now.ToString("dd-MMM-yyyy HH:mm:ss"),
+							"',CompletedDate = '",
+							now.ToString("dd-MMM-yyyy HH:mm:ss"),
+							"',[Status]='",
+							text,
+							"', OperativeId = '",
+							Session.OperativeId.ToString(),
+							"' WHERE RowId ='",
+							this._TaskId,
+							"'"
+						}));
+						MessageBox.Show("Task saved to the local database", "Task Saved", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+						// Setting DialogResult closes the modal form and reports a successful save
+						// to the caller.
+						base.DialogResult = DialogResult.OK;
+					}
+					else
+					{
+						MessageBox.Show("Task not saved to the local database - unable to create parameters", "Task Not Saved", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+					}
+				}
+				else
+				{
+					MessageBox.Show("Task not saved to the local database - unable to connect to database", "Task Not Saved", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Writes one named parameter of this task. If no row matches TaskId and ParameterName,
+		/// zero rows change and no error is raised here.
+		/// </summary>
+		private void UpdateTaskParameter(LocalDatabase localDatabase, DateTime now, string parameterName, string parameterValue)
+		{
+			localDatabase.ExecuteSQLQuery(string.Concat(new object[]
+			{
+				"UPDATE [TaskParameter] SET LastUpdatedBy ='",
+				Session.OperativeId,
+				"',LastUpdatedOn = '",
+				now.ToString("dd-MMM-yyyy HH:mm:ss"),
+				"',ParameterValue='",
+				parameterValue,
+				"' WHERE TaskId ='",
+				this._TaskId,
+				"' AND ParameterName ='",
+				parameterName,
+				"'"
+			}));
+		}
+
+        private void NumberBox_GotFocus(object sender, EventArgs e)
+        {
+            // _Blended is a form field, so it is reset on every entry. Otherwise a previous Hot or
+            // Cold box would leave it false.
+            _Blended = true;
+            Utility utility = new Utility();
+            // Makes sure the box carries a TemperatureProfile before the keypad or result
+            // processing uses its Tag.
+            if ((((Control) sender).Tag == null) || (((Control)sender).Tag.ToString() == string.Empty))
+            {
+                ((Control) sender).Tag = new TemperatureProfile();
+            }
+
+            string Name = utility.TypeOnKeyPad((TextBox)sender, FloatingButton);
+
+
+            // An empty result from the keypad means nothing was entered, so no temperature
+            // processing happens.
+            if (Name != string.Empty)
+            {
+                bool Feed = false;
+                string controlName = ((Control)sender).Name;
+                string ColdHot = string.Empty;
+                if (controlName.Contains("Feed"))
+                {
+                    Feed = true;
+                }
+                if (controlName.Contains("Flow") || controlName.Contains("Return") || controlName.Contains("Contact"))
+                {
+                    ColdHot = "Hot";
+                }
+                else if (controlName.Contains("Inlet"))
+                {
+                    ColdHot = "Cold";
+                }
+                // The Hot and Cold checks run after the Flow/Return/Contact/Inlet checks, so they
+                // override them. For example, "TemperatureFeedHot" ends with Feed true, ColdHot
+                // "Hot" and not blended. "TemperatureInitial" and "TemperatureStable" keep ColdHot
+                // empty and stay blended.
+                if (controlName.Contains("Hot"))
+                {
+                    ColdHot = "Hot";
+                    _Blended = false;
+                }
+                if (controlName.Contains("Cold"))
+                {
+                    ColdHot = "Cold";
+                    _Blended = false;
+                }
+                utility.ProcessTemperatureResult((TextBox)sender, _DialogPanel, FloatingButton, ColdHot, _Blended, Feed, 1);
+
+            }
+        }
+
+        private void TemperatureProbe_Click(object sender, EventArgs e)
+        {
+            // Same reset as in NumberBox_GotFocus, because the flag is shared across all fields.
+            this._Blended = true;
+            Utility utility = new Utility();
+            TextBox Target = utility.GetRelatedTempertureTextBox(sender, this);
+            if (((Control)Target).Tag == null || (((Control)Target).Tag.ToString() == string.Empty))
+            {
+                ((Control)Target).Tag = new TemperatureProfile();
+            }
+            // An empty string means no reading came back from the probe, so the box is left
+            // untouched.
+            string text = utility.GetTemperatureFromProbe(Target);
+            if (text != string.Empty)
+            {
+                bool flag = false;
+                string name = ((Control)Target).Name;
+                string coldHot = string.Empty;
+                if (name.Contains("Feed"))
+                {
+                    flag = true;
+                }
+                // The name rules here mirror NumberBox_GotFocus, so typed and probed readings
+                // classify a box the same way.
+                if (name.Contains("Flow") || name.Contains("Return") || name.Contains("Contact"))
+                {
+                    coldHot = "Hot";
+                }
+                else if (name.Contains("Inlet"))
+                {
+                    coldHot = "Cold";
+                }
+                if (name.Contains("Hot"))
+                {
+                    coldHot = "Hot";
+                    this._Blended = false;
+                }
+                if (name.Contains("Cold"))
+                {
+                    coldHot = "Cold";
+                    this._Blended = false;
+                }
+                utility.ProcessTemperatureResult(Target, this._DialogPanel, this.FloatingButton, coldHot, flag, this._Blended, 1);
+            }
+        }
+
+		private void EditButton_Click(object sender, EventArgs e)
+		{
+			// The alternate code is read-only until Edit is pressed. It is saved only if its text
+			// is non-empty, and the asset's alternate code is updated at the same time.
+			this.AlternateAssetCode.ReadOnly = false;
+			this.AlternateAssetCode.Focus();
+		}
+
+		private void Accessible_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			// "No" clears the specify box, so validation forces the user to type a reason. Any
+			// other choice refills it with "Not applicable" so that it passes validation.
+			bool flag = this.Accessible.Text == "No";
+			if (flag)
+			{
+				this.AccessibleSpecify.Enabled = true;
+				this.AccessibleSpecify.Text = string.Empty;
+				this.TemperatureInitial.Enabled = false;
+				this.TemperatureInitialT.Enabled = false;
+				this.TemperatureStable.Enabled = false;
+				this.TemperatureStableT.Enabled = false;
+				this.TemperatureFeedHot.Enabled = false;
+				this.TemperatureFeedHotT.Enabled = false;
+				this.TemperatureFeedCold.Enabled = false;
+				this.TemperatureFeedColdT.Enabled = false;
+			}
+			else
+			{
+				this.AccessibleSpecify.Enabled = false;
+				this.AccessibleSpecify.Text = "Not applicable";
+				this.TemperatureInitial.Enabled = true;
+				this.TemperatureInitialT.Enabled = this._ProbeStatus;
+				this.TemperatureStable.Enabled = true;
+				this.TemperatureStableT.Enabled = this._ProbeStatus;
+				this.TemperatureFeedHot.Enabled = true;
+				this.TemperatureFeedHotT.Enabled = this._ProbeStatus;
+				this.TemperatureFeedCold.Enabled = true;
+				this.TemperatureFeedColdT.Enabled = this._ProbeStatus;
+			}
+		}
+
+		private bool ValidateEntry()
+		{
+			// Fields that fail are turned blue and checking continues, so every missing field is
+			// highlighted in one pass.
+			bool result = true;
+			bool flag = false;
+			// Ticking Remove Asset skips every check, so a removal can be saved with all fields
+			// empty.
+			bool flag2 = !this.RemoveAsset.Checked;
+			bool flag3 = flag2;
+			if (flag3)
+			{
+				bool flag4 = string.IsNullOrEmpty(this.Accessible.Text);
+				bool flag5 = flag4;
+				if (flag5)
+				{
+					this.Accessible.BackColor = Color.Blue;
+					result = false;
+				}
+				else
+				{
+					flag = (this.Accessible.Text == "Yes");
+				}
+				// The specify box is required whenever the asset is not being removed, whatever
+				// access answer was given.
+				bool flag6 = string.IsNullOrEmpty(this.AccessibleSpecify.Text);
+				bool flag7 = flag6;
+				if (flag7)
+				{
+					this.AccessibleSpecify.BackColor = Color.Blue;
+					result = false;
+				}
+				// Temperature boxes are required only when access is exactly "Yes"; with "No" they
+				// are disabled and not checked.
+				bool flag8 = flag;
+				bool flag9 = flag8;
+				if (flag9)
+				{
+					bool flag10 = string.IsNullOrEmpty(this.TemperatureInitial.Text);
+					bool flag11 = flag10;
+					if (flag11)
+					{
+						this.TemperatureInitial.BackColor = Color.Blue;
+						result = false;
+					}
+					bool flag12 = string.IsNullOrEmpty(this.TemperatureStable.Text);
+					bool flag13 = flag12;
+					if (flag13)
+					{
+						this.TemperatureStable.BackColor = Color.Blue;
+						result = false;
+					}
+					bool flag14 = string.IsNullOrEmpty(this.TemperatureFeedHot.Text);
+					bool flag15 = flag14;
+					if (flag15)
+					{
+						this.TemperatureFeedHot.BackColor = Color.Blue;
+						result = false;
+					}
+					bool flag16 = string.IsNullOrEmpty(this.TemperatureFeedCold.Text);
+					bool flag17 = flag16;
+					if (flag17)
+					{
+						this.TemperatureFeedCold.BackColor = Color.Blue;
+						result = false;
+					}
+				}
+			}
+			return result;
+		}
+	}
+}
