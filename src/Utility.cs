@@ -5,7 +5,6 @@ using System.Data.SqlServerCe;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Drawing;
-using BlueTherm;
 using InTheHand.Net;
 using InTheHand.Net.Bluetooth;
 using WeltaTra.WeltaTraUtilityService;

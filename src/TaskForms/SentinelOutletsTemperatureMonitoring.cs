@@ -9,7 +9,6 @@ using InTheHand.Net.Sockets;
 using InTheHand.Net;
 using NetworkConnectivity;
 using System.Xml.XPath;
-using WeltaTra.Utilities;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 

@@ -52,7 +52,7 @@ namespace WeltaTra.TaskForms
 		private bool _ProbeStatus;
 
 		/// <summary>Dialog Panel for capturing Temperatures</summary>
-		private TaskForms.TemperaturePanel _DialogPanel = new TaskForms.TemperaturePanel();
+		private TemperaturePanel _DialogPanel = new TemperaturePanel();
 
 		private Guid _TaskId;
 		private Guid _AssetId;

@@ -7,7 +7,6 @@ using System.Data;
 using System.Text;
 using Microsoft.VisualBasic;
 using WeltaTra;
-using WeltaTra.HelperClasses;
 
 namespace WeltaTra.TaskForms
 {

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using WeltaTra;
-using WeltaTra.HttpUtilities;
-using ChristiaensLib.Hardware.Bluetherm;
 
 namespace WeltaTra.TaskForms
 {
