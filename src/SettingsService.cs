@@ -53,9 +53,9 @@ namespace WeltaTra
             //it doesnt exist.
             try
             {
-                if (!System.IO.Directory.Exists(Session.FilePath))
+                if (!System.IO.Directory.Exists(Session.CompassPath))
                 {
-                    System.IO.Directory.CreateDirectory(Session.FilePath);
+                    System.IO.Directory.CreateDirectory(Session.CompassPath);
                 }
                 // The existing file is hidden, so it is deleted and created anew rather than
                 // opened for overwrite.

@@ -81,3 +81,42 @@ namespace WeltaTra.Tests
         public void Dispose() { _Timer.Stop(); _Timer.Dispose(); }
     }
 }
+
+namespace WeltaTra.Tests
+{
+    /// <summary>
+    /// The SOAP service stand-in on a free loopback port, with its own copy of the tests' data file.
+    /// </summary>
+    sealed class Service : System.IDisposable
+    {
+        public readonly PDAUtilityServer.Server Server;
+        public readonly string DataFile;
+
+        public Service()
+        {
+            System.Net.Sockets.TcpListener probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "weltatra-service-" + System.Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(folder);
+            DataFile = System.IO.Path.Combine(folder, "ServiceData.xml");
+            System.IO.File.Copy(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "ServiceData.xml"), DataFile);
+            Server = new PDAUtilityServer.Server(DataFile);
+            Server.Start(port);
+            Session.PDAUtilityUrl = "http://127.0.0.1:" + port + "/services/servicepdautility2.asmx";
+        }
+
+        public void Dispose() { Server.Dispose(); }
+    }
+
+    static class Handler
+    {
+        /// <summary>Runs a form's private event handler, as a click would.</summary>
+        public static void Run(object form, string name)
+        {
+            form.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .Invoke(form, new object[] { form, System.EventArgs.Empty });
+        }
+    }
+}
