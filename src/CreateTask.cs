@@ -589,7 +589,7 @@ namespace WeltaTra
 		private void LocationGroup_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Picking an area clears the location choice and refills the cascade below it.
-			if(!String.IsNullOrEmpty(LocationGroup.SelectedItem.ToString()))
+			if(!String.IsNullOrEmpty(Convert.ToString(LocationGroup.SelectedItem)))
 			{
                 _LocationGroup = LocationGroup.SelectedItem.ToString();
 				LocationName.Enabled = true;
@@ -606,7 +606,7 @@ namespace WeltaTra
 
 		private void LocationName_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(!String.IsNullOrEmpty(LocationName.SelectedItem.ToString()))
+			if(!String.IsNullOrEmpty(Convert.ToString(LocationName.SelectedItem)))
 			{
 				_LocationName = LocationName.SelectedItem.ToString();
 				AssetType.Enabled = true;
@@ -622,7 +622,7 @@ namespace WeltaTra
 
 		private void AssetType_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(!String.IsNullOrEmpty(AssetType.SelectedItem.ToString()))
+			if(!String.IsNullOrEmpty(Convert.ToString(AssetType.SelectedItem)))
 			{
 				_AssetType = AssetType.SelectedItem.ToString();
 				AssetNumber.Enabled = true;
@@ -638,7 +638,7 @@ namespace WeltaTra
 
 		private void AssetNumber_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(!String.IsNullOrEmpty(AssetNumber.SelectedItem.ToString()))
+			if(!String.IsNullOrEmpty(Convert.ToString(AssetNumber.SelectedItem)))
 			{
                 _AssetNumber = AssetNumber.SelectedItem.ToString();
 				TaskName.Enabled = true;
@@ -657,7 +657,7 @@ namespace WeltaTra
 		/// </summary>
 		private void TaskName_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if(!String.IsNullOrEmpty(TaskName.SelectedItem.ToString()))
+			if(!String.IsNullOrEmpty(Convert.ToString(TaskName.SelectedItem)))
 			{
 				_TaskName = TaskName.SelectedItem.ToString();
 				MenuItemCreate.Enabled = true;
@@ -856,7 +856,7 @@ namespace WeltaTra
                 // CreatedOn and ScheduledDate are both the current time in dd-MMM-yyyy HH:mm:ss, a
                 // 24-hour format. The task is recorded as an Ad-hoc, Pending task for the
                 // signed-in operative.
-                thisLocalDatabase.ExecuteSQLQuery("INSERT Task (RowId, CreatedBy, CreatedOn, OrganisationId, SiteId, PropertyId, LocationId, TaskTemplateId, TaskRef, PPMGroup, AssetType, TaskName, Frequency, AssetId, ScheduledDate, Status, Priority, EstimatedDuration, OperativeId) VALUES ('" +
+                thisLocalDatabase.ExecuteSQLQuery("INSERT Task (RowId, CreatedBy, CreatedOn, OrganisationId, SiteId, PropertyId, LocationId, LocationGroupName, LocationName, TaskTemplateId, TaskRef, PPMGroup, AssetType, TaskName, Frequency, AssetId, AssetNumber, ScheduledDate, Status, Priority, EstimatedDuration, OperativeId) VALUES ('" +
                     taskId.ToString() + "','" +
                     Session.OperativeId + "','" +
                     System.DateTime.Now.ToString("dd-MMM-yyyy HH:mm:ss") + "','" +
@@ -864,6 +864,8 @@ namespace WeltaTra
                     siteId.ToString() + "','" +
                     propertyId.ToString() + "','" +
                     _LocationId.ToString() + "','" +
+                    EscapeSql(_LocationGroup) + "','" +
+                    EscapeSql(_LocationName) + "','" +
                     taskTemplateId.ToString() + "','" +
                     taskRef + "','" +
                     EscapeSql(_PPMGroup) + "','" +
@@ -871,6 +873,7 @@ namespace WeltaTra
                     EscapeSql(_TaskName) + "','" +
                     "Ad-hoc" + "','" +
                     assetId.ToString() + "','" +
+                    EscapeSql(_AssetNumber) + "','" +
                     System.DateTime.Now.ToString("dd-MMM-yyyy HH:mm:ss") + "','" +
                     "Pending" + "'," +
                     priority + "," +
@@ -889,10 +892,14 @@ namespace WeltaTra
                 // Collect is converted to an integer in the query and stored back as exactly 0 or
                 // 1.
                 int collect = thisSqlCeDataReaderParameters.GetInt32(4);
-                string referenceDataType = thisSqlCeDataReaderParameters.GetString(5);
+                string referenceDataType = string.Empty;
+                if (!thisSqlCeDataReaderParameters.IsDBNull(5))
+                {
+                    referenceDataType = thisSqlCeDataReaderParameters.GetString(5);
+                }
                 string referenceDataExtendedType = string.Empty;
-                // Only the extended type is checked for null. The other string columns are read
-                // with GetString, which throws on a null value.
+                // The two reference types may be null; the other string columns are read with
+                // GetString, which throws on a null value.
                 if (!thisSqlCeDataReaderParameters.IsDBNull(6))
                 {
                     referenceDataExtendedType = thisSqlCeDataReaderParameters.GetString(6);

@@ -38,6 +38,7 @@ namespace WeltaTra
 
             if (new Login().ShowDialog() == DialogResult.OK)
             {
+                Application.Run(new PDAMenu());
             }
         }
     }
