@@ -721,6 +721,9 @@ namespace WeltaTra
                 SqlCeEngine objSQLCeEngine = new SqlCeEngine();
                 objSQLCeEngine.LocalConnectionString = "Data Source = " + Session.LocalDatabasePath + "; Password = DB_PASSWORD_PLACEHOLDER";
                 objSQLCeEngine.Repair("Data Source = " + Session.LocalDatabasePathRepair + "; Password = DB_PASSWORD_PLACEHOLDER", RepairOption.RecoverCorruptedRows);
+                // The open connection is closed before the file is moved, so the next
+                // ConnectToDatabase opens the new file.
+                if (Session.Database != null) new LocalDatabase().CloseDatabase();
                 System.IO.File.Delete(Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePath, Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePathRepair, Session.LocalDatabasePath);
@@ -751,6 +754,9 @@ namespace WeltaTra
                 SqlCeEngine objSQLCeEngine = new SqlCeEngine();
                 objSQLCeEngine.LocalConnectionString =  "Data Source = " + Session.LocalDatabasePath + "; Password = DB_PASSWORD_PLACEHOLDER";
                 objSQLCeEngine.Compact("Data Source = " + Session.LocalDatabasePathRepair + "; Password = DB_PASSWORD_PLACEHOLDER");
+                // The open connection is closed before the file is moved, so the next
+                // ConnectToDatabase opens the new file.
+                if (Session.Database != null) new LocalDatabase().CloseDatabase();
                 System.IO.File.Delete(Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePath, Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePathRepair, Session.LocalDatabasePath);

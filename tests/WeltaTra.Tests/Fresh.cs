@@ -70,12 +70,25 @@ namespace WeltaTra.Tests
             _Timer.Start();
         }
 
-        /// <summary>Clicks the button with this text on a message box, or closes a form.</summary>
-        public static void Press(Form form, string text)
+        /// <summary>Clicks the first of these buttons that the window has, or closes it.</summary>
+        public static void Press(Form form, params string[] texts)
         {
-            foreach (Control control in form.Controls)
-                if (control is Button && control.Text.Replace("&", "") == text) { ((Button)control).PerformClick(); return; }
+            foreach (string text in texts)
+                foreach (Control control in form.Controls)
+                    if (control is Button && control.Text.Replace("&", "") == text) { ((Button)control).PerformClick(); return; }
             form.Close();
+        }
+
+        /// <summary>Answers every message box Yes (or OK), noting what each said.</summary>
+        public static Answer Yes(System.Collections.Generic.List<string> said = null)
+        {
+            return new Answer(form =>
+            {
+                if (said != null) foreach (Control control in form.Controls) if (control is Label) said.Add(control.Text);
+                if (said != null) said.Add(form.Text);
+                Press(form, "Yes", "OK");
+                return true;
+            });
         }
 
         public void Dispose() { _Timer.Stop(); _Timer.Dispose(); }
