@@ -84,8 +84,8 @@ namespace WeltaTra.Tests
         {
             return new Answer(form =>
             {
-                if (said != null) foreach (Control control in form.Controls) if (control is Label) said.Add(control.Text);
-                if (said != null) said.Add(form.Text);
+                System.Reflection.FieldInfo text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (said != null && text != null) said.Add((string)text.GetValue(form));
                 Press(form, "Yes", "OK");
                 return true;
             });
@@ -126,10 +126,16 @@ namespace WeltaTra.Tests
     static class Handler
     {
         /// <summary>Runs a form's private event handler, as a click would.</summary>
-        public static void Run(object form, string name)
+        public static void Run(object form, string name, object sender = null)
         {
             form.GetType().GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
-                .Invoke(form, new object[] { form, System.EventArgs.Empty });
+                .Invoke(form, new object[] { sender ?? form, System.EventArgs.Empty });
+        }
+
+        /// <summary>A form's control or field, private ones included.</summary>
+        public static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).GetValue(form);
         }
     }
 }
