@@ -26,13 +26,12 @@ namespace PDAUtilityServer
         private static readonly string[] Stages = { null, "Operative", "ReferenceData", "Organisation", "Site", "Property", "Location", "LocationGroup", "LocationGroupMembership", "Asset", "TaskTemplate", "TaskTemplateParameter", "Task", "TaskParameter" };
 
         private readonly string _DataFile;
-        private readonly XDocument _Data;
+        private XDocument _Data;
         private readonly HttpListener _Listener = new HttpListener();
 
         public Server(string dataFile)
         {
             _DataFile = Path.GetFullPath(dataFile);
-            _Data = XDocument.Load(_DataFile);
             UploadsFolder = Path.Combine(Path.GetDirectoryName(_DataFile), "uploads");
         }
 
@@ -76,8 +75,10 @@ namespace PDAUtilityServer
                 XElement call = XDocument.Load(context.Request.InputStream).Descendants(Soap + "Body").Elements().First();
                 string method = call.Name.LocalName;
                 string result;
-                lock (_Data)
+                lock (_Listener)
                 {
+                    // Read afresh for each call, so edits to the data file count at once.
+                    _Data = XDocument.Load(_DataFile);
                     result = Call(method, name => (string)call.Element(XName.Get(name, ServiceNamespace)));
                 }
                 answer = new XElement(XName.Get(method + "Response", ServiceNamespace), new XElement(XName.Get(method + "Result", ServiceNamespace), result));
