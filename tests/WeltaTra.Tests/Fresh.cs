@@ -58,14 +58,23 @@ namespace WeltaTra.Tests
     sealed class Answer : IDisposable
     {
         private readonly Timer _Timer = new Timer { Interval = 200 };
+        private readonly System.Collections.Generic.HashSet<Form> _Busy = new System.Collections.Generic.HashSet<Form>();
 
         public Answer(Func<Form, bool> handler)
         {
             _Timer.Tick += (sender, e) =>
             {
-                Form top = Form.ActiveForm;
-                foreach (Form form in Application.OpenForms) if (form.Modal) top = form;
-                if (top != null && top.Visible) handler(top);
+                Form top = null;
+                foreach (Form form in Application.OpenForms) if (form.Visible) top = form;
+                // Each answer runs from the message loop, not inside the tick (Mono's timer does not
+                // tick again while a tick runs), so a window it opens is answered in turn; a window
+                // being answered is not answered again meanwhile.
+                if (top == null || !_Busy.Add(top)) return;
+                top.BeginInvoke((Action)(() =>
+                {
+                    try { handler(top); }
+                    finally { _Busy.Remove(top); }
+                }));
             };
             _Timer.Start();
         }

@@ -32,7 +32,8 @@ namespace WeltaTra.Tests
             }
             Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM Operative"));
             Assert.Equal(2, Fresh.Scalar("SELECT COUNT(*) FROM Property"));
-            Assert.Equal(2, Fresh.Scalar("SELECT COUNT(*) FROM Task WHERE Status = 'Pending'"));
+            Assert.Equal(3, Fresh.Scalar("SELECT COUNT(*) FROM Task WHERE Status = 'Pending'"));
+            Assert.Equal("Instruction", Fresh.Scalar("SELECT ParameterName FROM TaskParameter"));
             Assert.Equal(17, Fresh.Scalar("SELECT COUNT(*) FROM TaskTemplateParameter"));
             Assert.NotNull(Fresh.Scalar("SELECT LastSynchronisationDate FROM Synchronisation WHERE Type = 'Receive'"));
         }

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using WeltaTra.TaskForms;
+using Xunit;
+
+namespace WeltaTra.Tests
+{
+    public class MainScreenTests : IDisposable
+    {
+        private readonly Service _Service;
+        private PDAMenu _Menu;
+
+        public MainScreenTests()
+        {
+            Fresh.Database();
+            _Service = new Service();
+        }
+
+        public void Dispose()
+        {
+            if (_Menu != null) _Menu.Close();
+            _Service.Dispose();
+        }
+
+        private PDAMenu Start(string property = "North Hospital")
+        {
+            LoginTests.LogIn("operative", "hygiene1");
+            _Menu = new PDAMenu();
+            _Menu.Show();
+            _Menu.Property.SelectedIndex = _Menu.Property.FindStringExact(property);
+            return _Menu;
+        }
+
+        private string[] Listed()
+        {
+            return _Menu.Tasks.Items.Cast<ListViewItem>().Select(item => item.SubItems[0].Text + "|" + item.SubItems[2].Text + "|" + item.SubItems[3].Text).ToArray();
+        }
+
+        private void Select(string taskName)
+        {
+            foreach (ListViewItem item in _Menu.Tasks.Items) item.Selected = item.SubItems[2].Text == taskName;
+        }
+
+        [Fact]
+        public void TheChosenPropertysTasksAreListed()
+        {
+            Start();
+            Assert.Equal(2, _Menu.Property.Items.Count);
+            Assert.Equal(new[] { "(SC002) TMV-02|FailSafeTesting|Pending", "(SC001) ColdWaterTank-01|Remedial Task|Pending" }, Listed());
+            _Menu.Property.SelectedIndex = _Menu.Property.FindStringExact("South Clinic");
+            Assert.Equal(new[] { "(SC003) ColdWaterTank-03|TemperatureMonitoring|Pending" }, Listed());
+        }
+
+        [Fact]
+        public void FilterNarrowsTheListAndResetRestoresIt()
+        {
+            Start();
+            using (new Answer(form =>
+            {
+                FilterTasks filter = form as FilterTasks;
+                if (filter == null) return false;
+                Handler.Get<ComboBox>(filter, "PlantType").SelectedItem = "TMV";
+                Handler.Get<ComboBox>(filter, "TaskName").SelectedItem = "Fail Safe Testing";
+                Handler.Run(filter, "MenuItemApply_Click");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemFilter_Click");
+            }
+            Assert.Equal(new[] { "(SC002) TMV-02|FailSafeTesting|Pending" }, Listed());
+            using (new Answer(form =>
+            {
+                if (!(form is FilterTasks)) return false;
+                Handler.Run(form, "MenuItemReset_Click");
+                Handler.Run(form, "MenuItemCancel_Click");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemFilter_Click");
+            }
+            Assert.Equal(2, Listed().Length);
+        }
+
+        [Fact]
+        public void FindAssetListsTheTasksOfAPartAssetNumber()
+        {
+            Start();
+            using (new Answer(form =>
+            {
+                if (!(form is FindAsset)) return false;
+                Handler.Get<TextBox>(form, "AssetNumber").Text = "TMV-0";
+                Handler.Run(form, "MenuItemApply_Click");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemFindAsset_Click");
+            }
+            Assert.Equal(new[] { "(SC002) TMV-02|FailSafeTesting|Pending" }, Listed());
+        }
+
+        [Fact]
+        public void CreateTaskAddsAPendingTaskWithItsTemplatesParametersAndSelectsIt()
+        {
+            Start();
+            using (new Answer(form =>
+            {
+                if (!(form is CreateTask)) return false;
+                Handler.Get<ComboBox>(form, "LocationGroup").SelectedItem = "Wards";
+                Handler.Get<ComboBox>(form, "LocationName").SelectedItem = "First Floor Ward A";
+                Handler.Get<ComboBox>(form, "AssetType").SelectedItem = "TMV";
+                Handler.Get<ComboBox>(form, "AssetNumber").SelectedItem = "(SC002) TMV-02";
+                Handler.Get<ComboBox>(form, "TaskName").SelectedItem = "FailSafeTesting";
+                Handler.Run(form, "MenuItemCreate_Click");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemCreateTask_Click");
+            }
+            Assert.Equal(3, Listed().Length);
+            Assert.Equal(Session.NewTaskId, (Guid)_Menu.Tasks.SelectedItems[0].Tag);
+            Assert.Equal("(SC002) TMV-02|FailSafeTesting|Pending", Listed()[_Menu.Tasks.SelectedIndices[0]]);
+            Assert.Equal(7, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter WHERE TaskId = '" + Session.NewTaskId + "'"));
+        }
+
+        [Fact]
+        public void AnOpenedTaskIsSavedCompleteThenTimedAndSent()
+        {
+            Start();
+            Session.UseTaskTiming = true;
+            Select("FailSafeTesting");
+            Guid taskId = (Guid)_Menu.Tasks.SelectedItems[0].Tag;
+            using (new Answer(form =>
+            {
+                if (form is TMVFailSafeTesting && form.DialogResult == DialogResult.None)
+                {
+                    Handler.Run(form, "TMVFailSafeTesting_Load");
+                    foreach (string combo in new[] { "Accessible", "Serviced", "FailsafeTesting" }) Handler.Get<ComboBox>(form, combo).SelectedItem = "Yes";
+                    Handler.Run(form, "MenuItemUpdate_Click");
+                }
+                else if (form is TaskTimes)
+                {
+                    Handler.Get<TextBox>(form, "TaskTime").Text = "25";
+                    Handler.Get<TextBox>(form, "TravelTime").Text = "10";
+                    Handler.Run(form, "MenuItemSave_Click");
+                }
+                else Answer.Press(form, "OK");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemOpen_Click");
+            }
+            Assert.Contains("(SC002) TMV-02|FailSafeTesting|Complete", Listed());
+            Assert.Equal(25, Fresh.Scalar("SELECT ActualDuration FROM Task WHERE RowId = '" + taskId + "'"));
+            Assert.Equal("Yes", Fresh.Scalar("SELECT ParameterValue FROM TaskParameter WHERE ParameterName = 'FailsafeTesting'"));
+
+            List<string> said = new List<string>();
+            using (Answer.Yes(said))
+            {
+                Handler.Run(_Menu, "MenuItemSendTasks_Click");
+            }
+            Assert.Equal(new[] { "1 Task(s) sent to Server" }, said);
+            Assert.Equal(new[] { "(SC001) ColdWaterTank-01|Remedial Task|Pending" }, Listed());
+            Assert.Contains(Directory.GetFiles(_Service.Server.UploadsFolder), file => File.ReadAllText(file).Contains("<ActualDuration>25</ActualDuration>"));
+        }
+
+        [Fact]
+        public void GetTasksFetchesTheChosenPropertysTasksWhenTasksAreOnRequest()
+        {
+            Session.TasksOnRequest = true;
+            Start("South Clinic");
+            Assert.Empty(Listed());
+            Assert.True(Handler.Get<MenuItem>(_Menu, "MenuItemGetTasks").Enabled);
+            Handler.Run(_Menu, "MenuItemGetTasks_Click");
+            Assert.Equal(new[] { "(SC003) ColdWaterTank-03|TemperatureMonitoring|Pending" }, Listed());
+            Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM Task"));
+        }
+    }
+}
