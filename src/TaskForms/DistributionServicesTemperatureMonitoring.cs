@@ -394,12 +394,12 @@ namespace WeltaTra.TaskForms
 
                     if (this.TemperatureHot.Enabled && !this.RemoveAsset.Checked)
                     {
-                        localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentTimestamp.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)this.TemperatureHot.Tag).ToString() + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureHot'");
+                        localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentTimestamp.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(this.TemperatureHot.Tag) + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureHot'");
                     }
 
                     if (this.TemperatureCold.Enabled && !this.RemoveAsset.Checked)
                     {
-                        localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentTimestamp.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)this.TemperatureCold.Tag).ToString() + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureCold'");
+                        localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentTimestamp.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(this.TemperatureCold.Tag) + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureCold'");
                     }
 
                     localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentTimestamp.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Utility.CleanseInput(this.AddtionalNotes.Text) + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='AddtionalNotes'");

@@ -547,15 +547,16 @@ namespace WeltaTra.TaskForms
                     ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + this.ColdPresent.Text.Replace("'", "''") + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='ColdPresent'");
 
                     // The stored value is the TemperatureProfile text held in the Tag, not the box
-                    // text. The Tag is assigned in NumberBox_GotFocus or TemperatureProbe_Click.
+                    // text. The Tag is assigned in NumberBox_GotFocus or TemperatureProbe_Click; a
+                    // box never touched has none and saves an empty string.
                     // Temperatures are skipped when the asset is flagged for removal or the feed
                     // is disabled.
                     if (this.TemperatureFeedCold.Enabled && this.RemoveAsset.Checked == false)
-                        ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)this.TemperatureFeedCold.Tag).ToString() + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureFeedCold'");
+                        ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(this.TemperatureFeedCold.Tag) + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureFeedCold'");
 
                     ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + this.HotPresent.Text.Replace("'", "''") + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='HotPresent'");
                     if (this.TemperatureFeedHot.Enabled && this.RemoveAsset.Checked == false)
-                        ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)this.TemperatureFeedHot.Tag).ToString() + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureFeedHot'");
+                        ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(this.TemperatureFeedHot.Tag) + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='TemperatureFeedHot'");
                    
                     ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Utility.CleanseInput(this.AddtionalNotes.Text) + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='AddtionalNotes'");
                     ctx.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + currentDateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + (this.RemoveAsset.Checked == true ? "Yes" : "No") + "' WHERE TaskId ='" + this._TaskId + "' AND ParameterName ='RemoveAsset'");
@@ -741,7 +742,8 @@ namespace WeltaTra.TaskForms
         /// <summary>
         /// Flagging the asset for removal skips every check. Otherwise, missing fields are painted
         /// blue and the result is false. The presence and temperature fields are checked only when
-        /// the accessibility answer is "Yes". Colours set here are not cleared on a later pass.
+        /// the accessibility answer is "Yes", a temperature only while its box is enabled. Colours
+        /// set here are not cleared on a later pass.
         /// </summary>
         private bool ValidateEntry()
         {
@@ -777,7 +779,7 @@ namespace WeltaTra.TaskForms
                     }
 
                     // Cold Temperature - Feed?
-                    if (string.IsNullOrEmpty(this.TemperatureFeedCold.Text) == true)
+                    if (string.IsNullOrEmpty(this.TemperatureFeedCold.Text) == true && this.TemperatureFeedCold.Enabled)
                     {
                         this.TemperatureFeedCold.BackColor = Color.Blue;
                         valid = false;
@@ -791,7 +793,7 @@ namespace WeltaTra.TaskForms
                     }
                     
                     // Hot Temperature - Feed?
-                    if (string.IsNullOrEmpty(this.TemperatureFeedHot.Text) == true)
+                    if (string.IsNullOrEmpty(this.TemperatureFeedHot.Text) == true && this.TemperatureFeedHot.Enabled)
                     {
                         this.TemperatureFeedHot.BackColor = Color.Blue;
                         valid = false;

@@ -500,9 +500,9 @@ namespace WeltaTra.TaskForms
                     if (TemperatureHot.Enabled && !RemoveAsset.Checked)
                     {
                         // The reading is stored from the TemperatureProfile in Tag, not from the
-                        // box text. Tag is set by the keypad and probe handlers before any value
-                        // is entered.
-                        locDB.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dtNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)TemperatureHot.Tag).ToString() + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureHot'");
+                        // box text. Tag is set by the keypad and probe handlers; a box never
+                        // touched has none and saves an empty string.
+                        locDB.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dtNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(TemperatureHot.Tag) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureHot'");
                     }
 
                     //Cold Temperature
@@ -510,7 +510,7 @@ namespace WeltaTra.TaskForms
                     {
                         // As with the hot reading, this is skipped when the field is disabled or
                         // the asset is marked for removal, so the stored value is not overwritten.
-                        locDB.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dtNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)TemperatureCold.Tag).ToString() + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureCold'");
+                        locDB.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dtNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(TemperatureCold.Tag) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureCold'");
                     }
 
                     //Additional Notes

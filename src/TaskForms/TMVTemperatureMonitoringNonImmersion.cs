@@ -115,12 +115,12 @@ namespace WeltaTra.TaskForms
 
                         if (TemperatureFeedHot.Enabled && !RemoveAsset.Checked)
                         {
-                            p_LocalDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + p_DateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)TemperatureFeedHot.Tag).ToString() + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureFeedHot'");
+                            p_LocalDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + p_DateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(TemperatureFeedHot.Tag) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureFeedHot'");
                         }
                         
                         if (TemperatureFeedCold.Enabled && !RemoveAsset.Checked)
                         {
-                            p_LocalDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + p_DateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)TemperatureFeedCold.Tag).ToString() + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureFeedCold'");
+                            p_LocalDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + p_DateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(TemperatureFeedCold.Tag) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureFeedCold'");
                         }
 
                         p_LocalDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + p_DateTime.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Utility.CleanseInput(AddtionalNotes.Text) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='AddtionalNotes'");

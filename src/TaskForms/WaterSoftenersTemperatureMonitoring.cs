@@ -438,7 +438,7 @@ namespace WeltaTra.TaskForms
 
                     if (TemperatureFeedCold.Enabled && !RemoveAsset.Checked)
                     {
-                        localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dateTimeNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + (((TemperatureProfile)TemperatureFeedCold.Tag)).ToString() + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureFeedCold'");
+                        localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dateTimeNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(TemperatureFeedCold.Tag) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureFeedCold'");
                     }
                     localDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + dateTimeNow.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Utility.CleanseInput(AddtionalNotes.Text) + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='AddtionalNotes'");                   
 

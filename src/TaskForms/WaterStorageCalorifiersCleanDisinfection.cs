@@ -309,9 +309,9 @@ namespace WeltaTra.TaskForms
 		
 		private void Accessible_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			// When the unit is not accessible, every dependent field is locked and filled with
-			// "Not applicable". This lets validation pass and saves that text as each parameter
-			// value.
+			// When the unit is not accessible, every dependent field is locked and the lists and
+			// text boxes are filled with "Not applicable"; the time pickers keep their time, as
+			// they cannot show text.
 			if (this.Accessible.Text == "No")
 			{
 				// The reason box is cleared so the engineer has to type why the unit could not be
@@ -338,7 +338,6 @@ namespace WeltaTra.TaskForms
 				this.TypeOfHeating.SelectedItem = "Not applicable";
 
 				this.StartTime.Enabled = false;
-				this.StartTime.Text = "Not applicable";
 
 				this.PasteurisationTemperature.Enabled = false;
 				this.PasteurisationTemperature.Text = "Not applicable";
@@ -346,10 +345,8 @@ namespace WeltaTra.TaskForms
 				this.PasteurisationTemperatureT.Enabled = false;
 				
 				this.PasteurisationDuration.Enabled = false;
-				this.PasteurisationDuration.Text = "Not applicable";
 
 				this.EndTime.Enabled = false;
-				this.EndTime.Text = "Not applicable";
 			}
 			else
 			{

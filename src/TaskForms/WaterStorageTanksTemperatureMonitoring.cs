@@ -147,9 +147,9 @@ namespace WeltaTra.TaskForms
                             myDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + workDate.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + TemperatureStored.Text.Replace("'", "''") + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureStored'");
                         // The inlet reading is saved from the TemperatureProfile kept in the box's
                         // Tag, not from the box's Text. That Tag is created on first focus or on
-                        // the first probe press.
+                        // the first probe press; an inlet never touched saves an empty string.
                         if (TemperatureInlet.Enabled && !RemoveAsset.Checked)
-                            myDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + workDate.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + ((TemperatureProfile)TemperatureInlet.Tag).ToString().Replace("'", "''") + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureInlet'");
+                            myDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + workDate.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + Convert.ToString(TemperatureInlet.Tag).Replace("'", "''") + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureInlet'");
                         if (TemperatureAmbient.Enabled && !RemoveAsset.Checked)
                             myDatabase.ExecuteSQLQuery("UPDATE [TaskParameter] SET LastUpdatedBy ='" + Session.OperativeId + "',LastUpdatedOn = '" + workDate.ToString("dd-MMM-yyyy HH:mm:ss") + "',ParameterValue='" + TemperatureAmbient.Text.Replace("'", "''") + "' WHERE TaskId ='" + _TaskId + "' AND ParameterName ='TemperatureAmbient'");
                         if (TemperatureTankRoom.Enabled && !RemoveAsset.Checked)
