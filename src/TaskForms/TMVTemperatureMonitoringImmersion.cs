@@ -127,12 +127,12 @@ namespace WeltaTra.TaskForms
 						bool flag6 = this.TemperatureFeedHot.Enabled && !this.RemoveAsset.Checked;
 						if (flag6)
 						{
-							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedHot", Utility.CleanseInputConvert.ToString(TemperatureFeedHot.Tag)));
+							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedHot", Utility.CleanseInput(Convert.ToString(TemperatureFeedHot.Tag)));
 						}
 						bool flag7 = this.TemperatureFeedCold.Enabled && !this.RemoveAsset.Checked;
 						if (flag7)
 						{
-							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedCold", Utility.CleanseInputConvert.ToString(TemperatureFeedCold.Tag)));
+							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedCold", Utility.CleanseInput(Convert.ToString(TemperatureFeedCold.Tag)));
 						}
 						this.UpdateTaskParameter(localDatabase, now, "AddtionalNotes", Utility.CleanseInput(this.AddtionalNotes.Text));
 						this.UpdateTaskParameter(localDatabase, now, "RemoveAsset", (this.RemoveAsset.Checked ? "Yes" : "No"));
