@@ -81,5 +81,37 @@ namespace WeltaTra.Tests
                 Assert.Equal("proxyuser|proxypass|HYGIENE", credential.UserName + "|" + credential.Password + "|" + credential.Domain);
             }
         }
+    
+
+        [Fact]
+        public void WithTemperatureProfilesOnAHotKeypadReadingUnder50OpensTheRepeatReadingPanel()
+        {
+            Fresh.Database();
+            Session.UseTemperatureProfiles = true;
+            TaskForms.SentinelOutletsTemperatureMonitoring taskForm = new TaskForms.SentinelOutletsTemperatureMonitoring(Guid.NewGuid());
+            string panel = null;
+            using (new Answer(form =>
+            {
+                foreach (Form open in Application.OpenForms) if (open is TemperaturePanel) panel = ((TemperaturePanel)open).TemperaturePanelLabel.Text;
+                if (form is KeyPad)
+                {
+                    Answer.Press(form, "4");
+                    Answer.Press(form, panel == null ? "5" : "6");
+                    Handler.Get<Button>(form, "Button_Close").PerformClick();
+                }
+                if (form is TemperaturePanel)
+                {
+                    Handler.Run(form, "ButtonStop_Click");
+                    Handler.Run(form, "NumberBox_GotFocus", ((TemperaturePanel)form).TemperatureReading);
+                }
+                return true;
+            }))
+            {
+                Handler.Run(taskForm, "NumberBox_GotFocus", taskForm.TemperatureHot);
+            }
+            Assert.Equal("45", taskForm.TemperatureHot.Text);
+            Assert.Equal("Hot Temperature Readings:", panel);
+            Assert.Equal(5, ((TemperatureProfile)taskForm.TemperatureHot.Tag).Count);
+        }
     }
 }

@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using System.Xml.Linq;
+using Xunit;
+
+namespace WeltaTra.Tests
+{
+    /// <summary>
+    /// Each task form, opened for its task from the service stand-in's data, filled in and saved
+    /// through its own save menu item.
+    /// </summary>
+    public class TaskFormTests
+    {
+        // The stand-in's data imported stage by stage, as Login does.
+        private static void Import()
+        {
+            XDocument data = XDocument.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data.xml"));
+            foreach (string stage in Enum.GetNames(typeof(EnumSynch)))
+            {
+                XmlDocument package = new XmlDocument();
+                package.LoadXml(new XElement("PDASynchronisation", new XElement(stage, data.Root.Elements(stage))).ToString());
+                Services.ImportData(package, stage, new Label());
+            }
+            Session.OperativeId = (Guid)Fresh.Scalar("SELECT RowId FROM Operative");
+        }
+
+        private static T[] Fields<T>(Form form)
+        {
+            return form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .Where(field => typeof(T).IsAssignableFrom(field.FieldType)).Select(field => (T)field.GetValue(form)).Where(value => value != null).ToArray();
+        }
+
+        // Answers every list Yes or with its first entry, and every empty box 21, over again, as
+        // answers enable further fields; temperatures get a profile as the keypad gives them.
+        private static void FillIn(Form form)
+        {
+            for (int pass = 0; pass < 4; pass++)
+            {
+                foreach (ComboBox box in Fields<ComboBox>(form).OrderBy(box => box.Name == "Accessible" ? 0 : 1))
+                {
+                    if (!box.Enabled || !string.IsNullOrEmpty(box.Text) && box.Text != "Not applicable" || box.Items.Count == 0) continue;
+                    box.SelectedItem = box.Items.Contains("Yes") ? "Yes" : box.Items.Cast<object>().FirstOrDefault(item => item.ToString() != string.Empty && item.ToString() != "Not applicable") ?? box.Items[0];
+                }
+                foreach (TextBox box in Fields<TextBox>(form))
+                {
+                    if (!box.Enabled || box.ReadOnly || !string.IsNullOrEmpty(box.Text)) continue;
+                    box.Text = "21";
+                    TemperatureProfile profile = new TemperatureProfile();
+                    profile.AddNextTemperature("21", "1");
+                    box.Tag = profile;
+                }
+            }
+        }
+
+        [Theory]
+        [InlineData("CisternHeaters", "GeneralVisualInspection")]
+        [InlineData("CisternHeaters", "TemperatureMonitoring")]
+        [InlineData("DistributionServices", "CleanDisinfection")]
+        [InlineData("DistributionServices", "TemperatureMonitoring")]
+        [InlineData("DuctedAirConditioningUnits", "DripTrayCleanDisinfection")]
+        [InlineData("DuctedAirConditioningUnits", "TrapsCleanDisinfection")]
+        [InlineData("HumidifiedFoodCabinets", "CleanDisinfection")]
+        [InlineData("LowVolumeWaterHeaters", "TemperatureMonitoring")]
+        [InlineData("WaterStorageTanks", "Remedial Task")]
+        [InlineData("SentinelOutlets", "TemperatureMonitoring")]
+        [InlineData("Showers", "CleanDisinfection")]
+        [InlineData("TMV", "CleanDisinfection")]
+        [InlineData("TMV", "CleanDisinfectionAndFailSafeTesting")]
+        [InlineData("TMV", "FailSafeTesting")]
+        [InlineData("TMV", "TemperatureMonitoringImmersion")]
+        [InlineData("TMV", "TemperatureMonitoringNonImmersion")]
+        [InlineData("WaterSofteners", "CleanDisinfection")]
+        [InlineData("WaterSofteners", "TemperatureMonitoring")]
+        [InlineData("WaterStorageCalorifiers", "CleanDisinfection")]
+        [InlineData("WaterStorageCalorifiers", "DrainFlush")]
+        [InlineData("WaterStorageCalorifiers", "ExpansionVesselFlushing")]
+        [InlineData("WaterStorageCalorifiers", "GeneralVisualInspection")]
+        [InlineData("WaterStorageCalorifiers", "TemperatureMonitoringManual")]
+        [InlineData("WaterStorageTanks", "CleanDisinfection")]
+        [InlineData("WaterStorageTanks", "DropTest")]
+        [InlineData("WaterStorageTanks", "GeneralVisualInspection")]
+        [InlineData("WaterStorageTanks", "PressurisationVesselFlushing")]
+        [InlineData("WaterStorageTanks", "TemperatureMonitoring")]
+        public void TheTaskFormSavesItsInspection(string ppmGroup, string taskName)
+        {
+            Fresh.Database();
+            Import();
+            Guid taskId = (Guid)Fresh.Scalar("SELECT RowId FROM Task WHERE PPMGroup = '" + ppmGroup + "' AND TaskName = '" + taskName + "'");
+            Form form = (Form)Activator.CreateInstance(PDAMenu.TaskFormOf(ppmGroup, taskName), taskId);
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+            try
+            {
+                form.Show();
+                FillIn(form);
+                using (Answer.Yes(said))
+                {
+                    Fields<MenuItem>(form).First(item => item.Text == "Update" || item.Text == "Save").PerformClick();
+                }
+                said.AddRange(Fields<Control>(form).Where(c => c.BackColor == System.Drawing.Color.Blue).Select(c => c.Name + "=" + c.Text + "/" + c.Enabled));
+            }
+            finally
+            {
+                form.Close();
+            }
+            Assert.Equal("Complete|" + string.Join("|", said), Fresh.Scalar("SELECT Status FROM Task WHERE RowId = '" + taskId + "'") + "|" + string.Join("|", said));
+            Assert.Equal(0, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter WHERE TaskId = '" + taskId + "' AND ParameterValue = '' AND ParameterName <> 'AlternateAssetCode'"));
+            Assert.Equal(taskName == Constants.REMEDIALTASK ? "21" : "Yes", Fresh.Scalar("SELECT ParameterValue FROM TaskParameter WHERE TaskId = '" + taskId + "' AND ParameterName IN ('Accessible', 'WorkCarriedOut')"));
+        }
+    }
+}
