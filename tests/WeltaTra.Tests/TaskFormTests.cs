@@ -36,16 +36,21 @@ namespace WeltaTra.Tests
 
         // Answers every list Yes or with its first entry, and every empty box 21, over again, as
         // answers enable further fields; temperatures get a profile as the keypad gives them.
-        private static void FillIn(Form form)
+        // Answers given first (such as Accessible "Not applicable") stand; with touchBoxes false
+        // no text box is typed in.
+        private static void FillIn(Form form, string[] given = null, bool touchBoxes = true)
         {
+            foreach (string answer in given ?? new string[0])
+                Fields<ComboBox>(form).Single(box => box.Name == answer.Split('=')[0]).SelectedItem = answer.Split('=')[1];
             for (int pass = 0; pass < 4; pass++)
             {
                 foreach (ComboBox box in Fields<ComboBox>(form).OrderBy(box => box.Name == "Accessible" ? 0 : 1))
                 {
                     if (!box.Enabled || !string.IsNullOrEmpty(box.Text) && box.Text != "Not applicable" || box.Items.Count == 0) continue;
+                    if (given != null && given.Any(answer => answer.StartsWith(box.Name + "="))) continue;
                     box.SelectedItem = box.Items.Contains("Yes") ? "Yes" : box.Items.Cast<object>().FirstOrDefault(item => item.ToString() != string.Empty && item.ToString() != "Not applicable") ?? box.Items[0];
                 }
-                foreach (TextBox box in Fields<TextBox>(form))
+                foreach (TextBox box in Fields<TextBox>(form).Where(box => touchBoxes))
                 {
                     if (!box.Enabled || box.ReadOnly || !string.IsNullOrEmpty(box.Text)) continue;
                     box.Text = "21";
@@ -54,6 +59,51 @@ namespace WeltaTra.Tests
                     box.Tag = profile;
                 }
             }
+        }
+
+        private static string Save(string ppmGroup, string taskName, Action<Form> fillIn)
+        {
+            Fresh.Database();
+            Import();
+            Guid taskId = (Guid)Fresh.Scalar("SELECT RowId FROM Task WHERE PPMGroup = '" + ppmGroup + "' AND TaskName = '" + taskName + "'");
+            Form form = (Form)Activator.CreateInstance(PDAMenu.TaskFormOf(ppmGroup, taskName), taskId);
+            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
+            try
+            {
+                form.Show();
+                fillIn(form);
+                using (Answer.Yes(said))
+                {
+                    Fields<MenuItem>(form).First(item => item.Text == "Update" || item.Text == "Save").PerformClick();
+                }
+                said.AddRange(Fields<Control>(form).Where(c => c.BackColor == System.Drawing.Color.Blue).Select(c => c.Name));
+            }
+            finally
+            {
+                form.Close();
+            }
+            return Fresh.Scalar("SELECT Status FROM Task WHERE RowId = '" + taskId + "'") + "|" + string.Join("|", said);
+        }
+
+        // Temperatures never taken (the asset not applicable, or a feed not present) save as
+        // empty readings; an inaccessible calorifier's pickers do not stop its save.
+        [Theory]
+        [InlineData("DistributionServices", "TemperatureMonitoring", "Accessible=Not applicable", "Complete")]
+        [InlineData("LowVolumeWaterHeaters", "TemperatureMonitoring", "Accessible=Not applicable", "Complete")]
+        [InlineData("LowVolumeWaterHeaters", "TemperatureMonitoring", "Accessible=Yes,ColdPresent=No,HotPresent=No", "Complete")]
+        [InlineData("SentinelOutlets", "TemperatureMonitoring", "Accessible=Not applicable", "Complete")]
+        [InlineData("TMV", "TemperatureMonitoringImmersion", "Accessible=Not applicable", "Complete")]
+        [InlineData("TMV", "TemperatureMonitoringNonImmersion", "Accessible=Not applicable", "Complete")]
+        [InlineData("WaterSofteners", "TemperatureMonitoring", "Accessible=Not applicable", "Complete")]
+        [InlineData("WaterStorageTanks", "TemperatureMonitoring", "Accessible=Not applicable", "Complete")]
+        [InlineData("WaterStorageCalorifiers", "CleanDisinfection", "Accessible=No", "Outstanding")]
+        public void TheTaskFormSavesWhatCouldNotBeMeasured(string ppmGroup, string taskName, string answers, string status)
+        {
+            Assert.Equal(status + "|Task saved to the local database", Save(ppmGroup, taskName, form =>
+            {
+                FillIn(form, answers.Split(','), false);
+                foreach (TextBox box in Fields<TextBox>(form).Where(box => box.Name == "AccessibleSpecify" && box.Enabled)) box.Text = "Locked plant room";
+            }));
         }
 
         [Theory]
@@ -87,26 +137,8 @@ namespace WeltaTra.Tests
         [InlineData("WaterStorageTanks", "TemperatureMonitoring")]
         public void TheTaskFormSavesItsInspection(string ppmGroup, string taskName)
         {
-            Fresh.Database();
-            Import();
+            Assert.Equal("Complete|Task saved to the local database", Save(ppmGroup, taskName, form => FillIn(form)));
             Guid taskId = (Guid)Fresh.Scalar("SELECT RowId FROM Task WHERE PPMGroup = '" + ppmGroup + "' AND TaskName = '" + taskName + "'");
-            Form form = (Form)Activator.CreateInstance(PDAMenu.TaskFormOf(ppmGroup, taskName), taskId);
-            System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
-            try
-            {
-                form.Show();
-                FillIn(form);
-                using (Answer.Yes(said))
-                {
-                    Fields<MenuItem>(form).First(item => item.Text == "Update" || item.Text == "Save").PerformClick();
-                }
-                said.AddRange(Fields<Control>(form).Where(c => c.BackColor == System.Drawing.Color.Blue).Select(c => c.Name + "=" + c.Text + "/" + c.Enabled));
-            }
-            finally
-            {
-                form.Close();
-            }
-            Assert.Equal("Complete|" + string.Join("|", said), Fresh.Scalar("SELECT Status FROM Task WHERE RowId = '" + taskId + "'") + "|" + string.Join("|", said));
             Assert.Equal(0, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter WHERE TaskId = '" + taskId + "' AND ParameterValue = '' AND ParameterName <> 'AlternateAssetCode'"));
             Assert.Equal(taskName == Constants.REMEDIALTASK ? "21" : "Yes", Fresh.Scalar("SELECT ParameterValue FROM TaskParameter WHERE TaskId = '" + taskId + "' AND ParameterName IN ('Accessible', 'WorkCarriedOut')"));
         }
