@@ -593,12 +593,14 @@ namespace WeltaTra
 			{
                 _LocationGroup = LocationGroup.SelectedItem.ToString();
 				LocationName.Enabled = true;
-				// Setting SelectedItem to an empty string clears the downstream combo's selection.
+				// Setting SelectedItem to an empty string clears the downstream combo's selection,
+				// and its handler clears the stored choice, so the lists below are filled anew.
 				LocationName.SelectedItem = String.Empty;
 				PopulateCombos();
 			}
 			else
 			{
+				_LocationGroup = String.Empty;
 				LocationName.Enabled = false;
 				LocationName.SelectedItem = String.Empty;
 			}
@@ -615,6 +617,7 @@ namespace WeltaTra
 			}
 			else
 			{
+				_LocationName = String.Empty;
 				AssetType.Enabled = false;
 				AssetType.SelectedItem = String.Empty;
 			}
@@ -631,6 +634,7 @@ namespace WeltaTra
 			}
 			else
 			{
+				_AssetType = String.Empty;
 				AssetNumber.Enabled = false;
 				AssetNumber.SelectedItem = String.Empty;
 			}
@@ -647,6 +651,7 @@ namespace WeltaTra
 			}
 			else
 			{
+				_AssetNumber = String.Empty;
 				TaskName.Enabled = false;
 				TaskName.SelectedItem = String.Empty;
 			}
@@ -664,6 +669,7 @@ namespace WeltaTra
 			}
 			else
 			{
+				_TaskName = String.Empty;
 				MenuItemCreate.Enabled = false;
 			}
 		}

@@ -70,7 +70,7 @@ namespace WeltaTra
             return taskForm;
         }
 
-        private Guid PropertyId
+        internal Guid PropertyId
         {
             get { return Property.SelectedValue is Guid ? (Guid)Property.SelectedValue : Guid.Empty; }
         }

@@ -126,6 +126,24 @@ namespace WeltaTra.Tests
         }
 
         [Fact]
+        public void CreateTasksChoicesCascadeAgainWhenAnUpperChoiceChanges()
+        {
+            Start();
+            CreateTask create = new CreateTask(_Menu.PropertyId);
+            create.Show();
+            ComboBox group = Handler.Get<ComboBox>(create, "LocationGroup"), location = Handler.Get<ComboBox>(create, "LocationName");
+            group.SelectedItem = "Wards";
+            location.SelectedItem = "First Floor Ward A";
+            Handler.Get<ComboBox>(create, "AssetType").SelectedItem = "TMV";
+            group.SelectedItem = "Plant Rooms";
+            Assert.True(location.Enabled);
+            Assert.False(Handler.Get<ComboBox>(create, "AssetType").Enabled);
+            location.SelectedItem = "Roof Tank Room";
+            Assert.Contains("ColdWaterTank", Handler.Get<ComboBox>(create, "AssetType").Items.Cast<object>().Select(item => item.ToString()));
+            create.Close();
+        }
+
+        [Fact]
         public void AnOpenedTaskIsSavedCompleteThenTimedAndSent()
         {
             Start();
