@@ -723,7 +723,10 @@ namespace WeltaTra
                 objSQLCeEngine.Repair("Data Source = " + Session.LocalDatabasePathRepair + "; Password = DB_PASSWORD_PLACEHOLDER", RepairOption.RecoverCorruptedRows);
                 // The open connection is closed before the file is moved, so the next
                 // ConnectToDatabase opens the new file.
-                if (Session.Database != null) new LocalDatabase().CloseDatabase();
+                if (Session.Database != null)
+                {
+                    new LocalDatabase().CloseDatabase();
+                }
                 System.IO.File.Delete(Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePath, Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePathRepair, Session.LocalDatabasePath);
@@ -756,7 +759,10 @@ namespace WeltaTra
                 objSQLCeEngine.Compact("Data Source = " + Session.LocalDatabasePathRepair + "; Password = DB_PASSWORD_PLACEHOLDER");
                 // The open connection is closed before the file is moved, so the next
                 // ConnectToDatabase opens the new file.
-                if (Session.Database != null) new LocalDatabase().CloseDatabase();
+                if (Session.Database != null)
+                {
+                    new LocalDatabase().CloseDatabase();
+                }
                 System.IO.File.Delete(Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePath, Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePathRepair, Session.LocalDatabasePath);
