@@ -12,11 +12,11 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.SqlServerCe
 {
-    public enum ResultSetOptions { None = 0, Updatable = 1, Scrollable = 2 }
+    public enum ResultSetOptions { Updatable = 1 }
 
-    public enum DbSeekOptions { FirstEqual, LastEqual, AfterEqual, After, BeforeEqual, Before }
+    public enum DbSeekOptions { FirstEqual }
 
-    public enum RepairOption { DeleteCorruptedRows, RecoverCorruptedRows }
+    public enum RepairOption { RecoverCorruptedRows }
 
     public class SqlCeException : DbException
     {
