@@ -127,28 +127,44 @@ namespace WeltaTra
                 MessageBox.Show("There is no form for this task", "Open Task", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                 return;
             }
-            if (((Form)Activator.CreateInstance(taskForm, taskId)).ShowDialog() == DialogResult.OK && Session.UseTaskTiming)
+            using (Form form = (Form)Activator.CreateInstance(taskForm, taskId))
             {
-                new TaskTimes(taskId).ShowDialog();
+                if (form.ShowDialog() == DialogResult.OK && Session.UseTaskTiming)
+                {
+                    using (TaskTimes taskTimes = new TaskTimes(taskId))
+                    {
+                        taskTimes.ShowDialog();
+                    }
+                }
             }
             ListTasks();
         }
 
         private void MenuItemFilter_Click(object sender, EventArgs e)
         {
-            new FilterTasks(PropertyId).ShowDialog();
+            using (FilterTasks filterTasks = new FilterTasks(PropertyId))
+            {
+                filterTasks.ShowDialog();
+            }
             ListTasks();
         }
 
         private void MenuItemFindAsset_Click(object sender, EventArgs e)
         {
-            new FindAsset(PropertyId).ShowDialog();
+            using (FindAsset findAsset = new FindAsset(PropertyId))
+            {
+                findAsset.ShowDialog();
+            }
             ListTasks();
         }
 
         private void MenuItemCreateTask_Click(object sender, EventArgs e)
         {
-            DialogResult result = new CreateTask(PropertyId).ShowDialog();
+            DialogResult result;
+            using (CreateTask createTask = new CreateTask(PropertyId))
+            {
+                result = createTask.ShowDialog();
+            }
             ListTasks();
             if (result == DialogResult.OK)
             {

@@ -36,7 +36,12 @@ namespace WeltaTra
 
             Session.Probe = new BlueThermProbe();
 
-            if (new Login().ShowDialog() == DialogResult.OK)
+            DialogResult result;
+            using (Login login = new Login())
+            {
+                result = login.ShowDialog();
+            }
+            if (result == DialogResult.OK)
             {
                 Application.Run(new PDAMenu());
             }
