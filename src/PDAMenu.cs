@@ -176,13 +176,15 @@ namespace WeltaTra
         }
 
         /// <summary>
-        /// Downloads the chosen property's tasks, as Login does when tasks are not on request.
+        /// Sends the closed tasks, then downloads the chosen property's tasks, as Login does when
+        /// tasks are not on request.
         /// </summary>
         private void MenuItemGetTasks_Click(object sender, EventArgs e)
         {
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
+                Utility.SendClosedTasks();
                 ServicePDAUtility2 servicePDAUtility2 = new ServicePDAUtility2();
                 servicePDAUtility2.Url = Session.PDAUtilityUrl;
 

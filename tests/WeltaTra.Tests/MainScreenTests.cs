@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using WeltaTra.TaskForms;
 using Xunit;
 
@@ -42,6 +43,48 @@ namespace WeltaTra.Tests
         private void Select(string taskName)
         {
             foreach (ListViewItem item in _Menu.Tasks.Items) item.Selected = item.SubItems[2].Text == taskName;
+        }
+
+        /// <summary>Answers the TMV fail safe test Yes, or No with a reason, and saves it.</summary>
+        private static bool SaveFailSafeTesting(Form form, string accessible = "Yes")
+        {
+            if (!(form is TMVFailSafeTesting) || form.DialogResult != DialogResult.None) return false;
+            Handler.Run(form, "TMVFailSafeTesting_Load");
+            Handler.Get<ComboBox>(form, "Accessible").SelectedItem = accessible;
+            if (accessible == "No") Handler.Get<TextBox>(form, "AccessibleSpecify").Text = "Locked";
+            else foreach (string combo in new[] { "Serviced", "FailsafeTesting" }) Handler.Get<ComboBox>(form, combo).SelectedItem = "Yes";
+            Handler.Run(form, "MenuItemUpdate_Click");
+            return true;
+        }
+
+        private void OpenAndSave(string accessible = "Yes")
+        {
+            using (new Answer(form =>
+            {
+                if (!SaveFailSafeTesting(form, accessible)) Answer.Press(form, "OK");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemOpen_Click");
+            }
+        }
+
+        private void CreateFailSafeTesting()
+        {
+            using (new Answer(form =>
+            {
+                if (!(form is CreateTask)) return false;
+                Handler.Get<ComboBox>(form, "LocationGroup").SelectedItem = "Wards";
+                Handler.Get<ComboBox>(form, "LocationName").SelectedItem = "First Floor Ward A";
+                Handler.Get<ComboBox>(form, "AssetType").SelectedItem = "TMV";
+                Handler.Get<ComboBox>(form, "AssetNumber").SelectedItem = "(SC002) TMV-02";
+                Handler.Get<ComboBox>(form, "TaskName").SelectedItem = "FailSafeTesting";
+                Handler.Run(form, "MenuItemCreate_Click");
+                return true;
+            }))
+            {
+                Handler.Run(_Menu, "MenuItemCreateTask_Click");
+            }
         }
 
         [Fact]
@@ -105,20 +148,7 @@ namespace WeltaTra.Tests
         public void CreateTaskAddsAPendingTaskWithItsTemplatesParametersAndSelectsIt()
         {
             Start();
-            using (new Answer(form =>
-            {
-                if (!(form is CreateTask)) return false;
-                Handler.Get<ComboBox>(form, "LocationGroup").SelectedItem = "Wards";
-                Handler.Get<ComboBox>(form, "LocationName").SelectedItem = "First Floor Ward A";
-                Handler.Get<ComboBox>(form, "AssetType").SelectedItem = "TMV";
-                Handler.Get<ComboBox>(form, "AssetNumber").SelectedItem = "(SC002) TMV-02";
-                Handler.Get<ComboBox>(form, "TaskName").SelectedItem = "FailSafeTesting";
-                Handler.Run(form, "MenuItemCreate_Click");
-                return true;
-            }))
-            {
-                Handler.Run(_Menu, "MenuItemCreateTask_Click");
-            }
+            CreateFailSafeTesting();
             Assert.Equal(3, Listed().Length);
             Assert.Equal(Session.NewTaskId, (Guid)_Menu.Tasks.SelectedItems[0].Tag);
             Assert.Equal("(SC002) TMV-02|FailSafeTesting|Pending", Listed()[_Menu.Tasks.SelectedIndices[0]]);
@@ -152,12 +182,7 @@ namespace WeltaTra.Tests
             Guid taskId = (Guid)_Menu.Tasks.SelectedItems[0].Tag;
             using (new Answer(form =>
             {
-                if (form is TMVFailSafeTesting && form.DialogResult == DialogResult.None)
-                {
-                    Handler.Run(form, "TMVFailSafeTesting_Load");
-                    foreach (string combo in new[] { "Accessible", "Serviced", "FailsafeTesting" }) Handler.Get<ComboBox>(form, combo).SelectedItem = "Yes";
-                    Handler.Run(form, "MenuItemUpdate_Click");
-                }
+                if (SaveFailSafeTesting(form)) { }
                 else if (form is TaskTimes)
                 {
                     Handler.Get<TextBox>(form, "TaskTime").Text = "25";
@@ -194,6 +219,24 @@ namespace WeltaTra.Tests
             Handler.Run(_Menu, "MenuItemGetTasks_Click");
             Assert.Equal(new[] { "(SC003) ColdWaterTank-03|TemperatureMonitoring|Pending" }, Listed());
             Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM Task"));
+        }
+
+        [Fact]
+        public void GetTasksSendsTheSavedTasksBeforeItDownloads()
+        {
+            Session.TasksOnRequest = true;
+            Start();
+            Handler.Run(_Menu, "MenuItemGetTasks_Click");
+            Select("FailSafeTesting");
+            OpenAndSave();
+            List<string> said = new List<string>();
+            using (Answer.Yes(said))
+            {
+                Handler.Run(_Menu, "MenuItemGetTasks_Click");
+            }
+            Assert.Equal(new[] { "1 Task(s) sent to Server" }, said);
+            Assert.Equal(new[] { "(SC001) ColdWaterTank-01|Remedial Task|Pending" }, Listed());
+            Assert.Contains(XDocument.Load(_Service.DataFile).Root.Elements("Task"), task => (string)task.Attribute("TaskName") == "FailSafeTesting" && (string)task.Attribute("Status") == "Complete");
         }
     }
 }
