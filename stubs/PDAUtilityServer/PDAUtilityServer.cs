@@ -119,6 +119,8 @@ namespace PDAUtilityServer
 
         private IEnumerable<XElement> Rows(string stage) { return _Data.Root.Elements(stage); }
 
+        private XElement Row(string stage, string id) { return Rows(stage).FirstOrDefault(row => Key(Column(row, "RowId")) == Key(id)); }
+
         private static string Key(string guid) { return string.IsNullOrEmpty(guid) ? Guid.Empty.ToString() : new Guid(guid).ToString(); }
 
         private static string Column(XElement row, string name) { return (string)row.Attribute(name); }
@@ -164,8 +166,9 @@ namespace PDAUtilityServer
             {
                 string id = Key((string)uploaded.Attribute("Id"));
                 string stage = uploaded.Name.LocalName;
-                XElement row = Rows(stage).FirstOrDefault(candidate => Key(Column(candidate, "RowId")) == id);
-                if (row == null)
+                XElement row = Row(stage, id);
+                bool created = row == null;
+                if (created)
                 {
                     row = new XElement(stage, new XAttribute("RowId", id));
                     _Data.Root.Add(row);
@@ -173,9 +176,24 @@ namespace PDAUtilityServer
                 HashSet<string> written = new HashSet<string>();
                 foreach (XElement field in uploaded.Elements().Where(field => !field.IsEmpty && written.Add(field.Name.LocalName)))
                     row.SetAttributeValue(field.Name.LocalName, field.Value);
+                if (created && stage == "Task")
+                    Name(row);
                 row.SetAttributeValue("LastUpdatedOn", now);
             }
             _Data.Save(_DataFile);
+        }
+
+        // A task created on the handheld comes without the names of its location and asset; they
+        // are taken from the rows its LocationId and AssetId point at.
+        private void Name(XElement task)
+        {
+            XElement location = Row("Location", Column(task, "LocationId"));
+            XElement membership = Rows("LocationGroupMembership").FirstOrDefault(row => Key(Column(row, "LocationId")) == Key(Column(task, "LocationId")));
+            XElement group = membership == null ? null : Row("LocationGroup", Column(membership, "LocationGroupId"));
+            XElement asset = Row("Asset", Column(task, "AssetId"));
+            task.SetAttributeValue("LocationGroupName", group == null ? null : Column(group, "Name"));
+            task.SetAttributeValue("LocationName", location == null ? null : Column(location, "Name"));
+            task.SetAttributeValue("AssetNumber", asset == null ? null : (Column(asset, "ScanCode") == null ? "" : "(" + Column(asset, "ScanCode") + ") ") + (Column(asset, "ClientName") ?? Column(asset, "TordatiaName")));
         }
     }
 }

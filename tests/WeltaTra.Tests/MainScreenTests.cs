@@ -238,5 +238,23 @@ namespace WeltaTra.Tests
             Assert.Equal(new[] { "(SC001) ColdWaterTank-01|Remedial Task|Pending" }, Listed());
             Assert.Contains(XDocument.Load(_Service.DataFile).Root.Elements("Task"), task => (string)task.Attribute("TaskName") == "FailSafeTesting" && (string)task.Attribute("Status") == "Complete");
         }
+
+        [Fact]
+        public void ATaskCreatedHereComesBackWithItsLocationOnceSent()
+        {
+            Session.TasksOnRequest = true;
+            Start();
+            CreateFailSafeTesting();
+            OpenAndSave("No");
+            List<string> said = new List<string>();
+            using (Answer.Yes(said))
+            {
+                Handler.Run(_Menu, "MenuItemSendTasks_Click");
+                Handler.Run(_Menu, "MenuItemGetTasks_Click");
+            }
+            Assert.Equal(new[] { "1 Task(s) sent to Server" }, said);
+            Assert.Contains("(SC002) TMV-02|FailSafeTesting|Outstanding", Listed());
+            Assert.Equal("Wards", Fresh.Scalar("SELECT LocationGroupName FROM Task WHERE RowId = '" + Session.NewTaskId + "'"));
+        }
     }
 }
