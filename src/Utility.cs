@@ -40,6 +40,10 @@ namespace WeltaTra
 
             x = new KeyPad(Target);
             r = x.ShowDialog();
+            // The pad opens while the tap on the box is still being handled, and the box takes
+            // hold of the mouse once it is; let go then, or the next tap anywhere on the form
+            // goes to the box and opens the pad again.
+            Target.BeginInvoke(new EventHandler(delegate { Target.Capture = false; }));
 
             if (r == DialogResult.Cancel)
             {

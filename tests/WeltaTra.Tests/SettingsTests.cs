@@ -89,6 +89,8 @@ namespace WeltaTra.Tests
             Fresh.Database();
             Session.UseTemperatureProfiles = true;
             TaskForms.SentinelOutletsTemperatureMonitoring taskForm = new TaskForms.SentinelOutletsTemperatureMonitoring(Guid.NewGuid());
+            // The box is on screen, as when it is tapped.
+            Assert.NotEqual(IntPtr.Zero, taskForm.TemperatureHot.Handle);
             string panel = null;
             using (new Answer(form =>
             {

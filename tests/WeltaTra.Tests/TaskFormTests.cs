@@ -142,5 +142,32 @@ namespace WeltaTra.Tests
             Assert.Equal(0, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter WHERE TaskId = '" + taskId + "' AND ParameterValue = '' AND ParameterName <> 'AlternateAssetCode'"));
             Assert.Equal(taskName == Constants.REMEDIALTASK ? "21" : "Yes", Fresh.Scalar("SELECT ParameterValue FROM TaskParameter WHERE TaskId = '" + taskId + "' AND ParameterName IN ('Accessible', 'WorkCarriedOut')"));
         }
+
+        // A box is tapped: the pad opens while the tap is handled, and the box must not keep the
+        // mouse afterwards, or every later tap on the form goes to it and opens the pad again.
+        [Fact]
+        public void AKeypadBoxLetsGoOfTheMouseOnceItsPadCloses()
+        {
+            Fresh.Database();
+            using (TaskTimes taskTimes = new TaskTimes(Guid.NewGuid()))
+            {
+                TextBox taskTime = Handler.Get<TextBox>(taskTimes, "TaskTime");
+                using (new Answer(form =>
+                {
+                    if (!(form is KeyPad)) return false;
+                    if (Handler.Get<TextBox>(form, "TargetTextBox") == taskTime) Answer.Press(form, "7");
+                    Handler.Get<Button>(form, "Button_Close").PerformClick();
+                    return true;
+                }))
+                {
+                    taskTimes.Show();
+                    object[] tap = { Message.Create(taskTime.Handle, 0x0201, IntPtr.Zero, IntPtr.Zero) };
+                    typeof(TextBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(taskTime, tap);
+                    Application.DoEvents();
+                }
+                Assert.Equal("7", taskTime.Text);
+                Assert.False(taskTime.Capture);
+            }
+        }
     }
 }
