@@ -147,7 +147,11 @@ namespace WeltaTra
                 !string.IsNullOrEmpty(_LocationGroup) && !string.IsNullOrEmpty(_LocationName))
             {
                 this.AssetNumber.Enabled = true;
+                // The chosen asset number is left out of the query so the list offers every match.
+                string chosenAssetNumber = _AssetNumber;
+                _AssetNumber = string.Empty;
                 FillCombo(this.AssetNumber);
+                _AssetNumber = chosenAssetNumber;
                 // FillCombo clears the items, so the earlier chosen asset number is written back
                 // into the box after the refill.
                 this.AssetNumber.Text = _AssetNumber;
@@ -480,6 +484,13 @@ namespace WeltaTra
             _LocationGroup = string.Empty;
             _LocationName = string.Empty;
             _AssetNumber = string.Empty;
+
+            this.PlantType.Text = string.Empty;
+            this.TaskName.Text = string.Empty;
+            this.AssetType.Text = string.Empty;
+            this.LocationGroup.Text = string.Empty;
+            this.LocationName.Text = string.Empty;
+            this.AssetNumber.Text = string.Empty;
 
             // Forcing the initial-load path makes PopulateCombos reload every list as if the form
             // had just opened.
