@@ -119,11 +119,12 @@ namespace WeltaTra
                     Session.Database.Close();
                 }
 
-                // After disposal Session.Database still holds the disposed object.
+                // After disposal Session.Database is cleared.
                 // ConnectToDatabase only builds a new connection when this field is null.
                 if (Session.Database != null)
                 {
                     Session.Database.Dispose();
+                    Session.Database = null;
                 }
 
                 blnResult = true;
