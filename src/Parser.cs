@@ -27,7 +27,14 @@ namespace WeltaTra
             {
                 // Only reached on a pattern match, so the Guid constructor gets one of the layouts
                 // checked above.
-                return new Guid(guidToParse);
+                try
+                {
+                    return new Guid(guidToParse);
+                }
+                catch (FormatException)
+                {
+                    return null;
+                }
             }
 
             return null;
