@@ -663,9 +663,9 @@ namespace WeltaTra.TaskForms
                 AccessibleSpecify.Enabled = false;
                 AccessibleSpecify.Text = "Not applicable";
                 OnlineOffline.Enabled = true;
-                OnlineOffline.SelectedItem = "String.Empty";
+                OnlineOffline.SelectedItem = string.Empty;
                 SetTemperatureKnown.Enabled = true;
-                SetTemperatureKnown.SelectedItem = "String.Empty";
+                SetTemperatureKnown.SelectedItem = string.Empty;
                 TemperatureFlow.Enabled = true;
                 TemperatureFlow.Text = string.Empty;
                 // The probe button stays disabled when no probe is connected, even though manual
