@@ -300,7 +300,7 @@ namespace WeltaTra.TaskForms
                     coldHot = "Cold";
                     this._Blended = false;
                 }
-                utility.ProcessTemperatureResult(Target, this._DialogPanel, this.FloatingButton, coldHot, flag, this._Blended, 1);
+                utility.ProcessTemperatureResult(Target, this._DialogPanel, this.FloatingButton, coldHot, this._Blended, flag, 1);
             }
         }
 
@@ -338,10 +338,10 @@ namespace WeltaTra.TaskForms
 				this.TemperatureInitialT.Enabled = this._ProbeStatus;
 				this.TemperatureStable.Enabled = true;
 				this.TemperatureStableT.Enabled = this._ProbeStatus;
-				this.TemperatureFeedHot.Enabled = true;
-				this.TemperatureFeedHotT.Enabled = this._ProbeStatus;
-				this.TemperatureFeedCold.Enabled = true;
-				this.TemperatureFeedColdT.Enabled = this._ProbeStatus;
+				this.TemperatureFeedHot.Enabled = this._Hot;
+				this.TemperatureFeedHotT.Enabled = (this._Hot && this._ProbeStatus);
+				this.TemperatureFeedCold.Enabled = this._Cold;
+				this.TemperatureFeedColdT.Enabled = (this._Cold && this._ProbeStatus);
 			}
 		}
 
@@ -397,14 +397,14 @@ namespace WeltaTra.TaskForms
 						this.TemperatureStable.BackColor = Color.Blue;
 						result = false;
 					}
-					bool flag14 = string.IsNullOrEmpty(this.TemperatureFeedHot.Text);
+					bool flag14 = this.TemperatureFeedHot.Enabled && string.IsNullOrEmpty(this.TemperatureFeedHot.Text);
 					bool flag15 = flag14;
 					if (flag15)
 					{
 						this.TemperatureFeedHot.BackColor = Color.Blue;
 						result = false;
 					}
-					bool flag16 = string.IsNullOrEmpty(this.TemperatureFeedCold.Text);
+					bool flag16 = this.TemperatureFeedCold.Enabled && string.IsNullOrEmpty(this.TemperatureFeedCold.Text);
 					bool flag17 = flag16;
 					if (flag17)
 					{
