@@ -262,11 +262,11 @@ namespace WeltaTra.TaskForms
                 TemperatureStable.Enabled = true;
                 TemperatureStableT.Enabled = _ProbeStatus;
 
-                TemperatureFeedHot.Enabled = true;
-                TemperatureFeedHotT.Enabled = _ProbeStatus;
+                TemperatureFeedHot.Enabled = _Hot;
+                TemperatureFeedHotT.Enabled = (_Hot && _ProbeStatus);
 
-                TemperatureFeedCold.Enabled = true;
-                TemperatureFeedColdT.Enabled = _ProbeStatus;
+                TemperatureFeedCold.Enabled = _Cold;
+                TemperatureFeedColdT.Enabled = (_Cold && _ProbeStatus);
             }
         }
 
@@ -310,13 +310,13 @@ namespace WeltaTra.TaskForms
                         validatedOkay = false;
                     }
 
-                    if (string.IsNullOrEmpty(TemperatureFeedHot.Text))
+                    if (TemperatureFeedHot.Enabled && string.IsNullOrEmpty(TemperatureFeedHot.Text))
                     {
                         TemperatureFeedHot.BackColor = Color.Blue;
                         validatedOkay = false;
                     }
 
-                    if (string.IsNullOrEmpty(TemperatureFeedCold.Text))
+                    if (TemperatureFeedCold.Enabled && string.IsNullOrEmpty(TemperatureFeedCold.Text))
                     {
                         TemperatureFeedCold.BackColor = Color.Blue;
                         validatedOkay = false;

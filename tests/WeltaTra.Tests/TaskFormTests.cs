@@ -61,10 +61,16 @@ namespace WeltaTra.Tests
             }
         }
 
-        private static string Save(string ppmGroup, string taskName, Action<Form> fillIn)
+        // The form opened for its task on freshly imported data, changed by the given SQL, or
+        // opened again on the data as it stands.
+        private static string Save(string ppmGroup, string taskName, Action<Form> fillIn, bool again = false, string change = null)
         {
-            Fresh.Database();
-            Import();
+            if (!again)
+            {
+                Fresh.Database();
+                Import();
+            }
+            if (change != null) new LocalDatabase().ExecuteSQLQuery(change);
             Guid taskId = (Guid)Fresh.Scalar("SELECT RowId FROM Task WHERE PPMGroup = '" + ppmGroup + "' AND TaskName = '" + taskName + "'");
             Form form = (Form)Activator.CreateInstance(PDAMenu.TaskFormOf(ppmGroup, taskName), taskId);
             System.Collections.Generic.List<string> said = new System.Collections.Generic.List<string>();
@@ -104,6 +110,17 @@ namespace WeltaTra.Tests
                 FillIn(form, answers.Split(','), false);
                 foreach (TextBox box in Fields<TextBox>(form).Where(box => box.Name == "AccessibleSpecify" && box.Enabled)) box.Text = "Locked plant room";
             }));
+        }
+
+        // A TMV without a cold supply keeps its cold feed shut once access is answered, and saves
+        // without it.
+        [Theory]
+        [InlineData("TemperatureMonitoringImmersion")]
+        [InlineData("TemperatureMonitoringNonImmersion")]
+        public void ATMVWithoutAColdSupplySavesWithoutItsColdFeed(string taskName)
+        {
+            Assert.Equal("Complete|Task saved to the local database", Save("TMV", taskName, form => FillIn(form), false, "UPDATE [Asset] SET [ColdType] = 'None'"));
+            Assert.Equal("", Fresh.Scalar("SELECT ParameterValue FROM TaskParameter WHERE ParameterName = 'TemperatureFeedCold'"));
         }
 
         [Theory]
