@@ -433,9 +433,9 @@ namespace WeltaTra.TaskForms
                 // than left empty, so it passes the check in ValidateEntry.
                 AccessibleSpecify.Text = "Not applicable";
                 OnlineOffline.Enabled = true;
-                OnlineOffline.SelectedItem = "String.Empty";
+                OnlineOffline.SelectedItem = string.Empty;
                 SetTemperatureKnown.Enabled = true;
-                SetTemperatureKnown.SelectedItem = "String.Empty";
+                SetTemperatureKnown.SelectedItem = string.Empty;
                 TemperatureFlow.Enabled = true;
                 TemperatureFlow.Text = string.Empty;
                 // Probe buttons are enabled only when a probe was found at load. Typed entry
