@@ -377,7 +377,7 @@ namespace WeltaTra.TaskForms
                     // The "#0.00" format gives two decimals with at least one leading digit, so
                     // 0.5 becomes "0.50". The text saved under TankCapacity is exactly this
                     // string.
-                    TankCapacity.Text = Capacity.ToString("#0.00");
+                    TankCapacity.Text = (double.IsInfinity(Capacity) || double.IsNaN(Capacity)) ? string.Empty : Capacity.ToString("#0.00");
                 }
                 else
                 {

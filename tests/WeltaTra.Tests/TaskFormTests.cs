@@ -34,10 +34,10 @@ namespace WeltaTra.Tests
                 .Where(field => typeof(T).IsAssignableFrom(field.FieldType)).Select(field => (T)field.GetValue(form)).Where(value => value != null).ToArray();
         }
 
-        // Answers every list Yes or with its first entry, and every empty box 21, over again, as
-        // answers enable further fields; temperatures get a profile as the keypad gives them.
-        // Answers given first (such as Accessible "Not applicable") stand; with touchBoxes false
-        // no text box is typed in.
+        // Answers every list Yes or with its first entry, and every empty box 21 (a drop test's
+        // end height 7, below its start), over again, as answers enable further fields;
+        // temperatures get a profile as the keypad gives them. Answers given first (such as
+        // Accessible "Not applicable") stand; with touchBoxes false no text box is typed in.
         private static void FillIn(Form form, string[] given = null, bool touchBoxes = true)
         {
             foreach (string answer in given ?? new string[0])
@@ -53,7 +53,7 @@ namespace WeltaTra.Tests
                 foreach (TextBox box in Fields<TextBox>(form).Where(box => touchBoxes))
                 {
                     if (!box.Enabled || box.ReadOnly || !string.IsNullOrEmpty(box.Text)) continue;
-                    box.Text = "21";
+                    box.Text = box.Name == "EndHeight" ? "7" : "21";
                     TemperatureProfile profile = new TemperatureProfile();
                     profile.AddNextTemperature("21", "1");
                     box.Tag = profile;
