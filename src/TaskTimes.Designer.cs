@@ -62,6 +62,7 @@ namespace WeltaTra
             catch (Exception ex)
             {
                 MessageBox.Show("writing settings:" + ex.Message);
+                return;
             }
             // close
             this.DialogResult = DialogResult.OK;
