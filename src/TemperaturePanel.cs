@@ -148,10 +148,11 @@ namespace WeltaTra
 			{
 				ClosePanel();
 			}
-
-			// This runs even after ClosePanel set OK, so a probe reading still ends with Retry
-			// here.
-			this.DialogResult = System.Windows.Forms.DialogResult.Retry;
+			else
+			{
+				// An empty probe reading ends with Retry here.
+				this.DialogResult = System.Windows.Forms.DialogResult.Retry;
+			}
 		}	
 
 			// ----------- Buttons -----------	
