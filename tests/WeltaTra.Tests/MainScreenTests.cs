@@ -46,22 +46,22 @@ namespace WeltaTra.Tests
         }
 
         /// <summary>Answers the TMV fail safe test Yes, or No with a reason, and saves it.</summary>
-        private static bool SaveFailSafeTesting(Form form, string accessible = "Yes")
+        private static bool SaveFailSafeTesting(Form form, string accessible = "Yes", string reason = "Locked")
         {
             if (!(form is TMVFailSafeTesting) || form.DialogResult != DialogResult.None) return false;
             Handler.Run(form, "TMVFailSafeTesting_Load");
             Handler.Get<ComboBox>(form, "Accessible").SelectedItem = accessible;
-            if (accessible == "No") Handler.Get<TextBox>(form, "AccessibleSpecify").Text = "Locked";
+            if (accessible == "No") Handler.Get<TextBox>(form, "AccessibleSpecify").Text = reason;
             else foreach (string combo in new[] { "Serviced", "FailsafeTesting" }) Handler.Get<ComboBox>(form, combo).SelectedItem = "Yes";
             Handler.Run(form, "MenuItemUpdate_Click");
             return true;
         }
 
-        private void OpenAndSave(string accessible = "Yes")
+        private void OpenAndSave(string accessible = "Yes", string reason = "Locked")
         {
             using (new Answer(form =>
             {
-                if (!SaveFailSafeTesting(form, accessible)) Answer.Press(form, "OK");
+                if (!SaveFailSafeTesting(form, accessible, reason)) Answer.Press(form, "OK");
                 return true;
             }))
             {
@@ -237,6 +237,21 @@ namespace WeltaTra.Tests
             Assert.Equal(new[] { "1 Task(s) sent to Server" }, said);
             Assert.Equal(new[] { "(SC001) ColdWaterTank-01|Remedial Task|Pending" }, Listed());
             Assert.Contains(XDocument.Load(_Service.DataFile).Root.Elements("Task"), task => (string)task.Attribute("TaskName") == "FailSafeTesting" && (string)task.Attribute("Status") == "Complete");
+        }
+
+        [Fact]
+        public void AReasonWithMarkupCharactersIsSent()
+        {
+            Start();
+            Select("FailSafeTesting");
+            OpenAndSave("No", "Locked & <alarmed>");
+            List<string> said = new List<string>();
+            using (Answer.Yes(said))
+            {
+                Handler.Run(_Menu, "MenuItemSendTasks_Click");
+            }
+            Assert.Equal(new[] { "1 Task(s) sent to Server" }, said);
+            Assert.Contains(XDocument.Load(_Service.DataFile).Root.Elements("TaskParameter"), parameter => (string)parameter.Attribute("ParameterValue") == "Locked & <alarmed>");
         }
 
         [Fact]

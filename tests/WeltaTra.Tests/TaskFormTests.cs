@@ -123,6 +123,17 @@ namespace WeltaTra.Tests
             Assert.Equal("", Fresh.Scalar("SELECT ParameterValue FROM TaskParameter WHERE ParameterName = 'TemperatureFeedCold'"));
         }
 
+        // A remedial task saved again keeps one set of its own parameters and the server's
+        // Instruction.
+        [Fact]
+        public void ARemedialTaskSavedAgainKeepsOneSetOfParametersAndItsInstruction()
+        {
+            Save("WaterStorageTanks", Constants.REMEDIALTASK, form => FillIn(form));
+            Assert.Equal("Complete|Task saved to the local database", Save("WaterStorageTanks", Constants.REMEDIALTASK, form => FillIn(form), true));
+            Assert.Equal(4, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter"));
+            Assert.Equal("Instruction", Fresh.Scalar("SELECT ParameterName FROM TaskParameter WHERE ParameterName = 'Instruction'"));
+        }
+
         [Theory]
         [InlineData("CisternHeaters", "GeneralVisualInspection")]
         [InlineData("CisternHeaters", "TemperatureMonitoring")]
