@@ -208,7 +208,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup")) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -230,7 +230,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup")) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -252,7 +252,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup")) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -299,7 +299,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup")) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -515,7 +515,7 @@ namespace WeltaTra
 
             if (!string.IsNullOrEmpty(_TaskName))
             {
-                CriteriaSQL.Append("[Task].[TaskName] = '" + Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup")) + "' AND ");
+                CriteriaSQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
             }
 
             if (!string.IsNullOrEmpty(_AssetType))

@@ -97,23 +97,26 @@ namespace WeltaTra.Tests
             Assert.Equal(new[] { "(SC003) ColdWaterTank-03|TemperatureMonitoring|Pending" }, Listed());
         }
 
-        [Fact]
-        public void FilterNarrowsTheListAndResetRestoresIt()
+        // A remedial task's name is offered as it is stored, with no reference data behind it.
+        [Theory]
+        [InlineData("TMV", "Fail Safe Testing", "(SC002) TMV-02|FailSafeTesting|Pending")]
+        [InlineData("Water Storage Tanks", "Remedial Task", "(SC001) ColdWaterTank-01|Remedial Task|Pending")]
+        public void FilterNarrowsTheListAndResetRestoresIt(string plantType, string taskName, string listed)
         {
             Start();
             using (new Answer(form =>
             {
                 FilterTasks filter = form as FilterTasks;
                 if (filter == null) return false;
-                Handler.Get<ComboBox>(filter, "PlantType").SelectedItem = "TMV";
-                Handler.Get<ComboBox>(filter, "TaskName").SelectedItem = "Fail Safe Testing";
+                Handler.Get<ComboBox>(filter, "PlantType").SelectedItem = plantType;
+                Handler.Get<ComboBox>(filter, "TaskName").SelectedItem = taskName;
                 Handler.Run(filter, "MenuItemApply_Click");
                 return true;
             }))
             {
                 Handler.Run(_Menu, "MenuItemFilter_Click");
             }
-            Assert.Equal(new[] { "(SC002) TMV-02|FailSafeTesting|Pending" }, Listed());
+            Assert.Equal(new[] { listed }, Listed());
             using (new Answer(form =>
             {
                 if (!(form is FilterTasks)) return false;
