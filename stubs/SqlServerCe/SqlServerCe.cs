@@ -38,13 +38,11 @@ namespace System.Data.SqlServerCe
 
     public sealed class SqlCeConnection : IDisposable
     {
-        private readonly string _SqliteConnectionString;
-        internal SqliteConnection Inner;
+        internal readonly SqliteConnection Inner;
 
         public SqlCeConnection(string connectionString)
         {
-            _SqliteConnectionString = "Data Source=" + DataSource(connectionString) + ";BinaryGUID=False;FailIfMissing=True";
-            Inner = new SqliteConnection(_SqliteConnectionString);
+            Inner = new SqliteConnection("Data Source=" + DataSource(connectionString) + ";BinaryGUID=False;FailIfMissing=True");
         }
 
         public ConnectionState State { get { return Inner.State; } }
@@ -57,12 +55,7 @@ namespace System.Data.SqlServerCe
 
         public void Close() { Inner.Close(); }
 
-        // A disposed connection can be opened again, as the program does after CloseDatabase.
-        public void Dispose()
-        {
-            Inner.Dispose();
-            Inner = new SqliteConnection(_SqliteConnectionString);
-        }
+        public void Dispose() { Inner.Dispose(); }
 
         // The file named by "Data Source"; the password is dropped (no encryption here) and the
         // Windows separators become '/', since SQLite does not see MONO_IOMAP's mapping.
@@ -356,7 +349,7 @@ namespace System.Data.SqlServerCe
                 }
             }
             catch (SqliteException ex) { throw SqlCeException.From(ex); }
-            finally { source.Inner.Dispose(); }
+            finally { source.Dispose(); }
         }
 
         public void Dispose() { }
