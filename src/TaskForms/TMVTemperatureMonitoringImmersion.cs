@@ -71,8 +71,7 @@ namespace WeltaTra.TaskForms
 		{
 			// The form closes with Cancel only after the user confirms. Otherwise it stays open
 			// with its entries intact.
-			bool flag = Utility.ConfirmClosing();
-			if (flag)
+			if (Utility.ConfirmClosing())
 			{
 				base.DialogResult = DialogResult.Cancel;
 			}
@@ -80,15 +79,14 @@ namespace WeltaTra.TaskForms
 
 		private void MenuItemUpdate_Click(object sender, EventArgs e)
 		{
-			bool flag = !this.ValidateEntry();
-			if (flag)
+			if (!this.ValidateEntry())
 			{
 				MessageBox.Show("Please complete all fields highlighted in blue", "Incomplete record", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
 			}
 			else
 			{
 				Cursor.Current = Cursors.WaitCursor;
-				string text = string.Empty;
+				string status = string.Empty;
 				DateTime now = DateTime.Now;
 				LocalDatabase localDatabase = new LocalDatabase();
 				if (localDatabase.ConnectToDatabase())
@@ -96,14 +94,11 @@ namespace WeltaTra.TaskForms
 					// UpdateTaskParameter only issues UPDATEs, so the parameter rows must exist
 					// before any value is written. If they cannot be created, nothing is saved and
 					// the task status is left unchanged.
-					bool flag2 = Utility.CreateTaskParameters(this._TaskId);
-					if (flag2)
+					if (Utility.CreateTaskParameters(this._TaskId))
 					{
-						bool enabled = this.AlternateAssetCode.Enabled;
-						if (enabled)
+						if (this.AlternateAssetCode.Enabled)
 						{
-							bool flag3 = this.AlternateAssetCode.Text != string.Empty;
-							if (flag3)
+							if (this.AlternateAssetCode.Text != string.Empty)
 							{
 								this.UpdateTaskParameter(localDatabase, now, "AlternateAssetCode", Utility.CleanseInput(this.AlternateAssetCode.Text));
 								Utility.SetAlternateAssetCode(_AssetId, AlternateAssetCode.Text);
@@ -114,23 +109,19 @@ namespace WeltaTra.TaskForms
 						// A reading is stored only while its box is enabled and the asset is not
 						// being removed. A disabled or removed unit keeps whatever value its
 						// parameter row already had.
-						bool flag4 = this.TemperatureInitial.Enabled && !this.RemoveAsset.Checked;
-						if (flag4)
+						if (this.TemperatureInitial.Enabled && !this.RemoveAsset.Checked)
 						{
 							this.UpdateTaskParameter(localDatabase, now, "TemperatureInitial", Utility.CleanseInput(this.TemperatureInitial.Text));
 						}
-						bool flag5 = this.TemperatureStable.Enabled && !this.RemoveAsset.Checked;
-						if (flag5)
+						if (this.TemperatureStable.Enabled && !this.RemoveAsset.Checked)
 						{
 							this.UpdateTaskParameter(localDatabase, now, "TemperatureStable", Utility.CleanseInput(this.TemperatureStable.Text));
 						}
-						bool flag6 = this.TemperatureFeedHot.Enabled && !this.RemoveAsset.Checked;
-						if (flag6)
+						if (this.TemperatureFeedHot.Enabled && !this.RemoveAsset.Checked)
 						{
 							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedHot", Utility.CleanseInput(Convert.ToString(TemperatureFeedHot.Tag)));
 						}
-						bool flag7 = this.TemperatureFeedCold.Enabled && !this.RemoveAsset.Checked;
-						if (flag7)
+						if (this.TemperatureFeedCold.Enabled && !this.RemoveAsset.Checked)
 						{
 							this.UpdateTaskParameter(localDatabase, now, "TemperatureFeedCold", Utility.CleanseInput(Convert.ToString(TemperatureFeedCold.Tag)));
 						}
@@ -138,14 +129,13 @@ namespace WeltaTra.TaskForms
 						this.UpdateTaskParameter(localDatabase, now, "RemoveAsset", (this.RemoveAsset.Checked ? "Yes" : "No"));
 						// Only an exact "No" marks the task Outstanding. Any other text, including
 						// an empty selection, marks it Complete.
-						bool flag8 = this.Accessible.Text == "No";
-						if (flag8)
+						if (this.Accessible.Text == "No")
 						{
-							text = "Outstanding";
+							status = "Outstanding";
 						}
 						else
 						{
-							text = "Complete";
+							status = "Complete";
 						}
 						// The task row uses the same timestamp as every parameter written above,
 						// so one save shares a single LastUpdatedOn value.
@@ -158,7 +148,7 @@ namespace WeltaTra.TaskForms
 							"',CompletedDate = '",
 							now.ToString("dd-MMM-yyyy HH:mm:ss"),
 							"',[Status]='",
-							text,
+							status,
 							"', OperativeId = '",
 							Session.OperativeId.ToString(),
 							"' WHERE RowId ='",
@@ -270,15 +260,15 @@ namespace WeltaTra.TaskForms
             }
             // An empty string means no reading came back from the probe, so the box is left
             // untouched.
-            string text = utility.GetTemperatureFromProbe(Target);
-            if (text != string.Empty)
+            string reading = utility.GetTemperatureFromProbe(Target);
+            if (reading != string.Empty)
             {
-                bool flag = false;
+                bool feed = false;
                 string name = ((Control)Target).Name;
                 string coldHot = string.Empty;
                 if (name.Contains("Feed"))
                 {
-                    flag = true;
+                    feed = true;
                 }
                 // The name rules here mirror NumberBox_GotFocus, so typed and probed readings
                 // classify a box the same way.
@@ -300,7 +290,7 @@ namespace WeltaTra.TaskForms
                     coldHot = "Cold";
                     this._Blended = false;
                 }
-                utility.ProcessTemperatureResult(Target, this._DialogPanel, this.FloatingButton, coldHot, this._Blended, flag, 1);
+                utility.ProcessTemperatureResult(Target, this._DialogPanel, this.FloatingButton, coldHot, this._Blended, feed, 1);
             }
         }
 
@@ -316,8 +306,7 @@ namespace WeltaTra.TaskForms
 		{
 			// "No" clears the specify box, so validation forces the user to type a reason. Any
 			// other choice refills it with "Not applicable" so that it passes validation.
-			bool flag = this.Accessible.Text == "No";
-			if (flag)
+			if (this.Accessible.Text == "No")
 			{
 				this.AccessibleSpecify.Enabled = true;
 				this.AccessibleSpecify.Text = string.Empty;
@@ -350,63 +339,47 @@ namespace WeltaTra.TaskForms
 			// Fields that fail are turned blue and checking continues, so every missing field is
 			// highlighted in one pass.
 			bool result = true;
-			bool flag = false;
+			bool accessible = false;
 			// Ticking Remove Asset skips every check, so a removal can be saved with all fields
 			// empty.
-			bool flag2 = !this.RemoveAsset.Checked;
-			bool flag3 = flag2;
-			if (flag3)
+			if (!this.RemoveAsset.Checked)
 			{
-				bool flag4 = string.IsNullOrEmpty(this.Accessible.Text);
-				bool flag5 = flag4;
-				if (flag5)
+				if (string.IsNullOrEmpty(this.Accessible.Text))
 				{
 					this.Accessible.BackColor = Color.Blue;
 					result = false;
 				}
 				else
 				{
-					flag = (this.Accessible.Text == "Yes");
+					accessible = (this.Accessible.Text == "Yes");
 				}
 				// The specify box is required whenever the asset is not being removed, whatever
 				// access answer was given.
-				bool flag6 = string.IsNullOrEmpty(this.AccessibleSpecify.Text);
-				bool flag7 = flag6;
-				if (flag7)
+				if (string.IsNullOrEmpty(this.AccessibleSpecify.Text))
 				{
 					this.AccessibleSpecify.BackColor = Color.Blue;
 					result = false;
 				}
 				// Temperature boxes are required only when access is exactly "Yes"; with "No" they
 				// are disabled and not checked.
-				bool flag8 = flag;
-				bool flag9 = flag8;
-				if (flag9)
+				if (accessible)
 				{
-					bool flag10 = string.IsNullOrEmpty(this.TemperatureInitial.Text);
-					bool flag11 = flag10;
-					if (flag11)
+					if (string.IsNullOrEmpty(this.TemperatureInitial.Text))
 					{
 						this.TemperatureInitial.BackColor = Color.Blue;
 						result = false;
 					}
-					bool flag12 = string.IsNullOrEmpty(this.TemperatureStable.Text);
-					bool flag13 = flag12;
-					if (flag13)
+					if (string.IsNullOrEmpty(this.TemperatureStable.Text))
 					{
 						this.TemperatureStable.BackColor = Color.Blue;
 						result = false;
 					}
-					bool flag14 = this.TemperatureFeedHot.Enabled && string.IsNullOrEmpty(this.TemperatureFeedHot.Text);
-					bool flag15 = flag14;
-					if (flag15)
+					if (this.TemperatureFeedHot.Enabled && string.IsNullOrEmpty(this.TemperatureFeedHot.Text))
 					{
 						this.TemperatureFeedHot.BackColor = Color.Blue;
 						result = false;
 					}
-					bool flag16 = this.TemperatureFeedCold.Enabled && string.IsNullOrEmpty(this.TemperatureFeedCold.Text);
-					bool flag17 = flag16;
-					if (flag17)
+					if (this.TemperatureFeedCold.Enabled && string.IsNullOrEmpty(this.TemperatureFeedCold.Text))
 					{
 						this.TemperatureFeedCold.BackColor = Color.Blue;
 						result = false;
