@@ -175,16 +175,16 @@ namespace WeltaTra.TaskForms
 
 		private bool ValidateEntry()
 		{
-			bool flag = true;
+			bool result = true;
 			// Work carried out may be left empty only when the asset is being removed.
 			if (!this.RemoveAsset.Checked && string.IsNullOrEmpty(this.WorkCarriedOut.Text))
 			{
 				// Blue marks the field the warning message refers to; the colour is not reset when
 				// the entry later becomes valid.
 				this.WorkCarriedOut.BackColor = Color.Blue;
-				flag = false;
+				result = false;
 			};
-			return flag;
+			return result;
 		}
 
 		protected override void Dispose(bool disposing)
