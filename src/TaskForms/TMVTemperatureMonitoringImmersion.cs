@@ -254,9 +254,9 @@ namespace WeltaTra.TaskForms
             this._Blended = true;
             Utility utility = new Utility();
             TextBox Target = utility.GetRelatedTempertureTextBox(sender, this);
-            if (((Control)Target).Tag == null || (((Control)Target).Tag.ToString() == string.Empty))
+            if (Target.Tag == null || (Target.Tag.ToString() == string.Empty))
             {
-                ((Control)Target).Tag = new TemperatureProfile();
+                Target.Tag = new TemperatureProfile();
             }
             // An empty string means no reading came back from the probe, so the box is left
             // untouched.
@@ -264,7 +264,7 @@ namespace WeltaTra.TaskForms
             if (reading != string.Empty)
             {
                 bool feed = false;
-                string name = ((Control)Target).Name;
+                string name = Target.Name;
                 string coldHot = string.Empty;
                 if (name.Contains("Feed"))
                 {
