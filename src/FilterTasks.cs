@@ -147,11 +147,7 @@ namespace WeltaTra
                 !string.IsNullOrEmpty(_LocationGroup) && !string.IsNullOrEmpty(_LocationName))
             {
                 this.AssetNumber.Enabled = true;
-                // The chosen asset number is left out of the query so the list offers every match.
-                string chosenAssetNumber = _AssetNumber;
-                _AssetNumber = string.Empty;
                 FillCombo(this.AssetNumber);
-                _AssetNumber = chosenAssetNumber;
                 // FillCombo clears the items, so the earlier chosen asset number is written back
                 // into the box after the refill.
                 this.AssetNumber.Text = _AssetNumber;
@@ -177,6 +173,19 @@ namespace WeltaTra
         /// other current filters for this property. Renaming a control in the designer drops it out
         /// of both switches.
         /// </summary>
+        /// <summary>
+        /// The stored name of the chosen task. "Remedial Task" is offered as it is stored, so it is
+        /// used as it is; any other name is mapped back through the reference data.
+        /// </summary>
+        private string TaskNameValue()
+        {
+            if (_TaskName == "Remedial Task")
+            {
+                return _TaskName;
+            }
+            return Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"));
+        }
+
         private void FillCombo(ComboBox thisCombo)
         {
             LocalDatabase localDatabase = new LocalDatabase();
@@ -208,7 +217,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + TaskNameValue() + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -230,7 +239,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + TaskNameValue() + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -252,7 +261,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + TaskNameValue() + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -299,7 +308,7 @@ namespace WeltaTra
 
                         if (!string.IsNullOrEmpty(_TaskName))
                         {
-                            SQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
+                            SQL.Append("[Task].[TaskName] = '" + TaskNameValue() + "' AND ");
                         }
 
                         if (!string.IsNullOrEmpty(_AssetType))
@@ -315,11 +324,6 @@ namespace WeltaTra
                         if (!string.IsNullOrEmpty(_LocationName))
                         {
                             SQL.Append("[Location].[Name] = '" + _LocationName.Replace("'", "''") + "' AND ");
-                        }
-
-                        if (!string.IsNullOrEmpty(_AssetNumber))
-                        {
-                            SQL.Append("[Task].[AssetNumber] = '" + _AssetNumber.Replace("'", "''") + "' AND ");
                         }
 
                         SQL.Append("[Task].[PropertyId] ='" + _PropertyId.ToString() + "' ");
@@ -515,7 +519,7 @@ namespace WeltaTra
 
             if (!string.IsNullOrEmpty(_TaskName))
             {
-                CriteriaSQL.Append("[Task].[TaskName] = '" + (_TaskName == "Remedial Task" ? _TaskName : Utility.SystemValue(_TaskName, "PPMTaskType", "PPMAssetGroup", Utility.SystemValue(_PlantType, "PPMAssetGroup"))) + "' AND ");
+                CriteriaSQL.Append("[Task].[TaskName] = '" + TaskNameValue() + "' AND ");
             }
 
             if (!string.IsNullOrEmpty(_AssetType))

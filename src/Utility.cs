@@ -803,8 +803,8 @@ namespace WeltaTra
         // Called from PDAMenu after all asset data has been received from the server
         public static void SendClosedTasks()
         {
-            // A failure part-way ends the send with a message. Batches
-            // already sent stay marked Docked, and the sync date is not updated.
+            // A failure part-way ends the send with a message. Batches already sent stay marked
+            // Docked, and the sync date is not updated.
             try
             {
                 if (Session.UseProxyServer)
