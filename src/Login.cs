@@ -730,6 +730,7 @@ namespace WeltaTra
                 System.IO.File.Delete(Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePath, Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePathRepair, Session.LocalDatabasePath);
+                MessageBox.Show("Database repaired", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
             catch (Exception ex)
             {
@@ -741,7 +742,6 @@ namespace WeltaTra
                 MessageLabel.Text = "";
                 MessageLabel.Refresh();
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show("Database repaired", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
 
         }
@@ -766,6 +766,7 @@ namespace WeltaTra
                 System.IO.File.Delete(Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePath, Session.LocalDatabasePathBackup);
                 System.IO.File.Move(Session.LocalDatabasePathRepair, Session.LocalDatabasePath);
+                MessageBox.Show("Database compacted", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
             catch (Exception ex)
             {
@@ -777,7 +778,6 @@ namespace WeltaTra
                 MessageLabel.Text = "";
                 MessageLabel.Refresh();
                 Cursor.Current = Cursors.Default;
-                MessageBox.Show("Database compacted", "Success", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
             
         }

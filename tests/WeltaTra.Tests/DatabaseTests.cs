@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Windows.Forms;
@@ -67,6 +68,24 @@ namespace WeltaTra.Tests
             Session.Database.Close();
             Session.Database = null;
             Assert.Equal(0, Fresh.Scalar("SELECT COUNT(*) FROM Organisation"));
+        }
+
+        // A repair file left by an earlier try makes the engine refuse to write it again.
+        [Theory]
+        [InlineData("MenuItemRepairDatabase_Click", "Database repaired")]
+        [InlineData("MenuItemCompactDatabase_Click", "Database compacted")]
+        public void AFailedRepairOrCompactIsNotReportedAsDone(string menuItem, string done)
+        {
+            Insert(Fresh.Database());
+            File.WriteAllText(Session.LocalDatabasePathRepair, "left over");
+            List<string> said = new List<string>();
+            using (Answer.Yes(said))
+            {
+                Handler.Run(new Login(), menuItem);
+            }
+            Assert.Single(said);
+            Assert.NotEqual(done, said[0]);
+            Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM Organisation"));
         }
 
         private static Guid Import(string rows)
