@@ -399,12 +399,12 @@ namespace WeltaTra
 
 					case "AssetType":
 
-                        // Resolves the chosen location name to its id, matching on name only. If
+                        // Resolves the chosen location name to its id within this property. If
                         // several rows match, the last one read wins. If none match, _LocationId
                         // keeps its earlier value, which is Guid.Empty after a reset. The
                         // asset-type and asset-number queries and the new task's LocationId all
                         // use this id.
-                        thisSqlCeDataReader = thisLocalDatabase.ExecuteSQLReader("SELECT [RowId] FROM [Location] WHERE [Name] = '" + EscapeSql(_LocationName) + "'");
+                        thisSqlCeDataReader = thisLocalDatabase.ExecuteSQLReader("SELECT [RowId] FROM [Location] WHERE [Name] = '" + EscapeSql(_LocationName) + "' AND [PropertyId] = '" + _PropertyId.ToString() + "'");
                         while (thisSqlCeDataReader.Read())
                         {
                             _LocationId = thisSqlCeDataReader.GetGuid(0);
@@ -714,6 +714,7 @@ namespace WeltaTra
 			switch(_AssetType)
 			{
 				case "DustArrestor":
+				case "LabFume":
 					_PPMGroup = "AirCleaners";
 					break;
 				case "CisternWaterHeater":
@@ -735,6 +736,7 @@ namespace WeltaTra
 				case "Sink":
 				case "SteamOven":
 				case "Urinal":
+				case "WasherDisinfector":
 				case "WashingMachine":
 				case "WaterBunnie":
 				case "WaterCooler":
@@ -846,10 +848,10 @@ namespace WeltaTra
                 thisSqlCeDataReader.Close();
                 thisSqlCeDataReader.Dispose();
 
-                // Finds the asset by its display text alone, not filtered by location or property.
-                // If several assets share that text, the last one read supplies the asset, site
-                // and property ids.
-                thisSqlCeDataReader = thisLocalDatabase.ExecuteSQLReader("SELECT Asset.RowId, Property.SiteId, Asset.PropertyId FROM Asset INNER JOIN Property ON Asset.Propertyid = Property.RowId WHERE (CASE WHEN [Asset].[ScanCode] IS NOT NULL THEN '('+ [Asset].[ScanCode] + ') ' ELSE '' END + CASE WHEN [Asset].[ClientName] IS NOT NULL THEN [Asset].[ClientName] ELSE [Asset].[TordatiaName] END) = '" + EscapeSql(_AssetNumber) + "'");
+                // Finds the asset by its display text within the chosen location. If several
+                // assets there share that text, the last one read supplies the asset, site and
+                // property ids.
+                thisSqlCeDataReader = thisLocalDatabase.ExecuteSQLReader("SELECT Asset.RowId, Property.SiteId, Asset.PropertyId FROM Asset INNER JOIN Property ON Asset.Propertyid = Property.RowId WHERE (CASE WHEN [Asset].[ScanCode] IS NOT NULL THEN '('+ [Asset].[ScanCode] + ') ' ELSE '' END + CASE WHEN [Asset].[ClientName] IS NOT NULL THEN [Asset].[ClientName] ELSE [Asset].[TordatiaName] END) = '" + EscapeSql(_AssetNumber) + "' AND [Asset].[LocationId] = '" + _LocationId.ToString() + "'");
                 while (thisSqlCeDataReader.Read())
                 {
                     assetId = thisSqlCeDataReader.GetGuid(0);

@@ -69,16 +69,26 @@ namespace WeltaTra.Tests
             }
         }
 
-        private void CreateFailSafeTesting()
+        /// <summary>Adds to the service's data a copy of a row, with the columns given (name, value, ...) changed.</summary>
+        private void AddCopy(string rowId, params string[] columns)
+        {
+            XDocument data = XDocument.Load(_Service.DataFile);
+            XElement row = new XElement(data.Root.Elements().Single(element => (string)element.Attribute("RowId") == rowId));
+            for (int i = 0; i < columns.Length; i += 2) row.SetAttributeValue(columns[i], columns[i + 1]);
+            data.Root.Add(row);
+            data.Save(_Service.DataFile);
+        }
+
+        private void CreateWardTask(string assetType = "TMV", string assetNumber = "(SC002) TMV-02", string taskName = "FailSafeTesting")
         {
             using (new Answer(form =>
             {
                 if (!(form is CreateTask)) return false;
                 Handler.Get<ComboBox>(form, "LocationGroup").SelectedItem = "Wards";
                 Handler.Get<ComboBox>(form, "LocationName").SelectedItem = "First Floor Ward A";
-                Handler.Get<ComboBox>(form, "AssetType").SelectedItem = "TMV";
-                Handler.Get<ComboBox>(form, "AssetNumber").SelectedItem = "(SC002) TMV-02";
-                Handler.Get<ComboBox>(form, "TaskName").SelectedItem = "FailSafeTesting";
+                Handler.Get<ComboBox>(form, "AssetType").SelectedItem = assetType;
+                Handler.Get<ComboBox>(form, "AssetNumber").SelectedItem = assetNumber;
+                Handler.Get<ComboBox>(form, "TaskName").SelectedItem = taskName;
                 Handler.Run(form, "MenuItemCreate_Click");
                 return true;
             }))
@@ -151,11 +161,39 @@ namespace WeltaTra.Tests
         public void CreateTaskAddsAPendingTaskWithItsTemplatesParametersAndSelectsIt()
         {
             Start();
-            CreateFailSafeTesting();
+            CreateWardTask();
             Assert.Equal(3, Listed().Length);
             Assert.Equal(Session.NewTaskId, (Guid)_Menu.Tasks.SelectedItems[0].Tag);
             Assert.Equal("(SC002) TMV-02|FailSafeTesting|Pending", Listed()[_Menu.Tasks.SelectedIndices[0]]);
             Assert.Equal(7, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter WHERE TaskId = '" + Session.NewTaskId + "'"));
+        }
+
+        [Theory]
+        [InlineData("WasherDisinfector", "DistributionServices", "CleanDisinfection")]
+        [InlineData("LabFume", "AirCleaners", "GeneralVisualInspection")]
+        public void CreateTaskFindsTheTemplateOfTheAssetTypesGroup(string assetType, string group, string taskName)
+        {
+            AddCopy("01d6a4e4-0bb9-5db1-b633-230dab1729b4", "RowId", "01d6a4e4-0000-0000-0000-000000000004", "AssetType", assetType, "ScanCode", "SC004", "ClientName", assetType + "-04");
+            AddCopy("0d06f2c6-5486-5484-b4a7-e56d4e7cb72c", "RowId", "0d06f2c6-0000-0000-0000-000000000004", "AssetType", group, "TaskName", taskName);
+            AddCopy("17b7c62b-75c7-5048-8efb-a3b9ea3ecbbf", "RowId", "17b7c62b-0000-0000-0000-000000000004", "TaskTemplateId", "0d06f2c6-0000-0000-0000-000000000004");
+            Start();
+            CreateWardTask(assetType, "(SC004) " + assetType + "-04", taskName);
+            Assert.Equal(new Guid("0d06f2c6-0000-0000-0000-000000000004"), Fresh.Scalar("SELECT TaskTemplateId FROM Task WHERE RowId = '" + Session.NewTaskId + "'"));
+            Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM TaskParameter WHERE TaskId = '" + Session.NewTaskId + "'"));
+        }
+
+        // South Clinic gets a location and an asset named as North Hospital's ward and TMV-02.
+        [Fact]
+        public void CreateTaskLinksTheChosenLocationAndAssetWhenAnotherPropertyHasTheSameNames()
+        {
+            AddCopy("ac9e99fb-21fb-5778-a3df-6f8fcdbc4b85", "RowId", "fa000000-0000-0000-0000-000000000001", "PropertyId", "3ec97936-6a76-5389-a92a-e0e020c0c2dc");
+            AddCopy("01d6a4e4-0bb9-5db1-b633-230dab1729b4", "RowId", "fb000000-0000-0000-0000-000000000001", "PropertyId", "3ec97936-6a76-5389-a92a-e0e020c0c2dc", "LocationId", "fa000000-0000-0000-0000-000000000001");
+            Start();
+            CreateWardTask();
+            string task = "FROM Task WHERE RowId = '" + Session.NewTaskId + "'";
+            Assert.Equal(new Guid("ac9e99fb-21fb-5778-a3df-6f8fcdbc4b85"), Fresh.Scalar("SELECT LocationId " + task));
+            Assert.Equal(new Guid("01d6a4e4-0bb9-5db1-b633-230dab1729b4"), Fresh.Scalar("SELECT AssetId " + task));
+            Assert.Equal(new Guid("fcbf5b24-dd61-533a-b8ba-68ab45ddf421"), Fresh.Scalar("SELECT PropertyId " + task));
         }
 
         [Fact]
@@ -262,7 +300,7 @@ namespace WeltaTra.Tests
         {
             Session.TasksOnRequest = true;
             Start();
-            CreateFailSafeTesting();
+            CreateWardTask();
             OpenAndSave("No");
             List<string> said = new List<string>();
             using (Answer.Yes(said))
