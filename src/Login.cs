@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -203,7 +204,7 @@ namespace WeltaTra
                         if (bolOperativeTableExists)
                         {
                             // Synchronise Operatives and validate user.
-                            DateTime dtmSynchRequestOp = Convert.ToDateTime("02-Jan-2000");
+                            DateTime dtmSynchRequestOp = Convert.ToDateTime("02-Jan-2000", CultureInfo.InvariantCulture);
 
                             MessageLabel.Text = "Getting.." + "\n" + "Synchronisation Data";
                             MessageLabel.Refresh();
@@ -295,7 +296,7 @@ namespace WeltaTra
 
                         objLocalDatabase.CheckTaskTable();
 
-                        DateTime dtmSynchRequest = Convert.ToDateTime("02-Jan-2000");
+                        DateTime dtmSynchRequest = Convert.ToDateTime("02-Jan-2000", CultureInfo.InvariantCulture);
 
                         // Check whether this synchronisation is a first synch or an incremental one
                         if (!bolOperativeNotExist)
@@ -338,7 +339,7 @@ namespace WeltaTra
                             DateTime dateSynchDate = dtmSynchRequest;
                             if (bolOperativeTableExists)
                             {
-                                dateSynchDate = Convert.ToDateTime("02-Jan-2000");
+                                dateSynchDate = Convert.ToDateTime("02-Jan-2000", CultureInfo.InvariantCulture);
                             }
 
                             Guid OperativeMidId = Guid.Empty;
@@ -404,7 +405,7 @@ namespace WeltaTra
 
                             if (bolOrganisationNotExist)
                             {
-                                dtmSynchRequest = Convert.ToDateTime("02-Jan-2000");
+                                dtmSynchRequest = Convert.ToDateTime("02-Jan-2000", CultureInfo.InvariantCulture);
                             }
 
                             dateSynchDate = dtmSynchRequest;

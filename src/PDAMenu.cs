@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlServerCe;
@@ -200,7 +201,7 @@ namespace WeltaTra
                     servicePDAUtility2.Proxy = GlobalProxySelection.GetEmptyWebProxy();
                 }
 
-                DateTime dateSynchDate = Convert.ToDateTime("02-Jan-2000");
+                DateTime dateSynchDate = Convert.ToDateTime("02-Jan-2000", CultureInfo.InvariantCulture);
                 Guid OperativeMidId = Guid.Empty;
                 short shtCount = 0;
                 while ((OperativeMidId != Guid.Empty || shtCount == 0))

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Xml;
 using System.Xml.Schema;
 using System.Data.SqlServerCe;
@@ -24,9 +25,9 @@ namespace WeltaTra
         public static Guid ImportData(XmlDocument XmlData, String TypeName, Label Feedback)
         {
             // LatestSyncDate only moves forward. Each row offers its LastUpdatedOn, or its
-            // CreatedOn when LastUpdatedOn is absent. The string is parsed with the current
-            // culture's rules.
-            DateTime LatestSyncDate = Convert.ToDateTime("01-Jan-2000"); // bit of a cheesy fix for sorting out latestsyncdate            
+            // CreatedOn when LastUpdatedOn is absent. The starting date is parsed with the
+            // invariant culture, so it reads the same under every device culture.
+            DateTime LatestSyncDate = Convert.ToDateTime("01-Jan-2000", CultureInfo.InvariantCulture); // bit of a cheesy fix for sorting out latestsyncdate            
             // Result starts as Guid.Empty and ends as the RowId of the last row processed,
             // including rows that were skipped or deleted. It stays Guid.Empty when the section is
             // missing, has no rows, or TypeName matches no case.

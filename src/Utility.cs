@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using System.Data;
 using System.Data.SqlServerCe;
@@ -823,7 +824,7 @@ namespace WeltaTra
                     if (lDB.ConnectToDatabase() == true)
                     {
                         // Get the last Send synchronisation date - or guess if necessary
-                        DateTime LastSyncDate = Convert.ToDateTime("02-Jan-2000");
+                        DateTime LastSyncDate = Convert.ToDateTime("02-Jan-2000", CultureInfo.InvariantCulture);
                         string sqlDateCheck;
                         sqlDateCheck = "SELECT LastSynchronisationDate FROM Synchronisation WHERE Type = 'Send'";
                         SqlCeDataReader rDateCheck;

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -38,6 +40,26 @@ namespace WeltaTra.Tests
             Assert.NotNull(Fresh.Scalar("SELECT LastSynchronisationDate FROM Synchronisation WHERE Type = 'Receive'"));
         }
     
+
+        [Fact]
+        public void LoginDownloadsEveryStageUnderACultureWithAnotherCalendar()
+        {
+            Fresh.Database();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("ar-SA");
+            try
+            {
+                using (new Service())
+                {
+                    Assert.Equal(DialogResult.OK, LogIn("operative", "hygiene1").DialogResult);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(3, Fresh.Scalar("SELECT COUNT(*) FROM Task"));
+        }
 
         [Fact]
         public void AWrongPasswordIsRefused()
