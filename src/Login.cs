@@ -329,6 +329,10 @@ namespace WeltaTra
                                        
                         string strResponse = String.Empty;
                         XmlDocument xmlDocument = new XmlDocument();
+
+                        // The next synchronisation asks for what changed since this one started, so
+                        // server changes made while the stages are fetched are not skipped.
+                        DateTime dtmSynchStart = DateTime.Now;
                             
                         try
                         {
@@ -599,7 +603,7 @@ namespace WeltaTra
                             
                             objLocalDatabase.ExecuteSQLQuery("DELETE FROM Synchronisation WHERE Type = 'Receive'");
                             dtmSynchRequest = DateTime.Now;
-                            objLocalDatabase.ExecuteSQLQuery("INSERT Synchronisation (LastSynchronisationDate, Type) VALUES ('" + dtmSynchRequest.ToString("dd-MMM-yyyy HH:mm:ss") + "','Receive')");
+                            objLocalDatabase.ExecuteSQLQuery("INSERT Synchronisation (LastSynchronisationDate, Type) VALUES ('" + dtmSynchStart.ToString("dd-MMM-yyyy HH:mm:ss") + "','Receive')");
                             objLocalDatabase.ExecuteSQLQuery("INSERT SynchronisationHistory (SynchronisationDate,CreatedBy,CreatedOn,Outcome) VALUES ('" + dtmSynchRequest.ToString("dd-MMM-yyyy HH:mm:ss") + "','" + Session.OperativeId +"','" + dtmSynchRequest.ToString("dd-MMM-yyyy HH:mm:ss") + "','Success')");
                             
                         }

@@ -11,9 +11,9 @@ namespace WeltaTra.Tests
 {
     public class LoginTests
     {
-        internal static Login LogIn(string username, string password)
+        internal static Login LogIn(string username, string password, Login login = null)
         {
-            Login login = new Login();
+            login = login ?? new Login();
             login.Username.Text = username;
             login.Password.Text = password;
             using (new Answer(form => { Answer.Press(form, "OK"); return true; }))
@@ -107,6 +107,32 @@ namespace WeltaTra.Tests
             }
             Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM Property WHERE Name = 'Renamed and updated'"));
             Assert.Equal(0, Fresh.Scalar("SELECT COUNT(*) FROM Property WHERE Name = 'Renamed without an update date'"));
+        }
+
+        // The server renames a property while the tasks are fetched, and the synchronisation goes on
+        // for over a second after that.
+        [Fact]
+        public void AChangeMadeOnTheServerDuringASynchronisationComesAtTheNextLogin()
+        {
+            Fresh.Database();
+            using (Service service = new Service())
+            {
+                Login login = new Login();
+                Handler.Get<Label>(login, "MessageLabel").TextChanged += (sender, e) =>
+                {
+                    if (((Label)sender).Text != "Synchronising..\nTasks") return;
+                    XDocument data = XDocument.Load(service.DataFile);
+                    XElement property = data.Root.Elements("Property").First();
+                    property.SetAttributeValue("Name", "Renamed during the synchronisation");
+                    property.SetAttributeValue("LastUpdatedOn", DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"));
+                    data.Save(service.DataFile);
+                    Thread.Sleep(1100);
+                };
+                LogIn("operative", "hygiene1", login);
+                Session.OperativeId = null;
+                LogIn("operative", "hygiene1");
+            }
+            Assert.Equal(1, Fresh.Scalar("SELECT COUNT(*) FROM Property WHERE Name = 'Renamed during the synchronisation'"));
         }
 
         [Fact]
